@@ -1,7 +1,6 @@
 namespace Prinonix
 {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Text.Json.SourceGeneration", "10.0.14.23019")]
-    [global::System.Text.Json.Serialization.JsonSourceGenerationOptionsAttribute(IncludeFields = true, GenerationMode = global::System.Text.Json.Serialization.JsonSourceGenerationMode.Metadata, IgnoreReadOnlyFields = false, DefaultIgnoreCondition = global::System.Text.Json.Serialization.JsonIgnoreCondition.WhenWritingNull)]
     [global::System.Text.Json.Serialization.JsonSerializableAttribute(typeof(global::Prinonix.Shared.ClassStruct.DataProperties))]
     [global::System.Text.Json.Serialization.JsonSerializableAttribute(typeof(global::Prinonix.EncTool.Parser.AssetIndex.PkgVersionProperties))]
     [global::System.Text.Json.Serialization.JsonSerializableAttribute(typeof(global::Prinonix.Shared.ClassStruct.DataPropertiesContent))]
@@ -405,6 +404,369 @@ namespace Prinonix
                 global::System.Text.Json.Serialization.JsonConverter converter = ExpandConverter(typeof(global::Prinonix.Shared.ClassStruct.FileType), new global::System.Text.Json.Serialization.JsonStringEnumConverter<global::Prinonix.Shared.ClassStruct.FileType>(), options, true);
                 // FileType is handled as a single value with no member metadata of its own.
                 jsonTypeInfo = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreateValueInfo<global::Prinonix.Shared.ClassStruct.FileType>(options, converter);
+            }
+
+            jsonTypeInfo.OriginatingResolver = this;
+            return jsonTypeInfo;
+        }
+
+        private readonly static global::System.Text.Json.JsonSerializerOptions s_defaultOptions = new()
+        {
+            DefaultIgnoreCondition = global::System.Text.Json.Serialization.JsonIgnoreCondition.WhenWritingNull,
+            IgnoreReadOnlyFields = false,
+            IncludeFields = true,
+        };
+
+        /// <summary>
+        /// The default <see cref="global::System.Text.Json.Serialization.JsonSerializerContext"/> associated with a default <see cref="global::System.Text.Json.JsonSerializerOptions"/> instance.
+        /// </summary>
+        public static global::Prinonix.CoreLibraryJsonContext Default { get; } = new global::Prinonix.CoreLibraryJsonContext(new global::System.Text.Json.JsonSerializerOptions(s_defaultOptions));
+
+        /// <summary>
+        /// The source-generated options associated with this context.
+        /// </summary>
+        protected override global::System.Text.Json.JsonSerializerOptions? GeneratedSerializerOptions { get; } = s_defaultOptions;
+
+        /// <inheritdoc/>
+        public CoreLibraryJsonContext() : base(null)
+        {
+        }
+
+        /// <inheritdoc/>
+        public CoreLibraryJsonContext(global::System.Text.Json.JsonSerializerOptions options) : base(options)
+        {
+        }
+
+        private static bool TryGetTypeInfoForRuntimeCustomConverter<TJsonMetadataType>(global::System.Text.Json.JsonSerializerOptions options, out global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<TJsonMetadataType> jsonTypeInfo)
+        {
+            global::System.Text.Json.Serialization.JsonConverter? converter = GetRuntimeConverterForType(typeof(TJsonMetadataType), options);
+            if (converter != null)
+            {
+                jsonTypeInfo = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreateValueInfo<TJsonMetadataType>(options, converter);
+                return true;
+            }
+
+            jsonTypeInfo = null;
+            return false;
+        }
+
+        private static global::System.Text.Json.Serialization.JsonConverter? GetRuntimeConverterForType(global::System.Type type, global::System.Text.Json.JsonSerializerOptions options)
+        {
+            foreach (global::System.Text.Json.Serialization.JsonConverter converter in options.Converters)
+            {
+                if (converter != null && converter.CanConvert(type))
+                {
+                    return ExpandConverter(type, converter, options, validateCanConvert: false);
+                }
+            }
+
+            return null;
+        }
+
+        private static global::System.Text.Json.Serialization.JsonConverter ExpandConverter(global::System.Type type, global::System.Text.Json.Serialization.JsonConverter converter, global::System.Text.Json.JsonSerializerOptions options, bool validateCanConvert = true)
+        {
+            if (validateCanConvert && !converter.CanConvert(type))
+            {
+                throw new global::System.InvalidOperationException(string.Format("The converter '{0}' is not compatible with the type '{1}'.", converter.GetType(), type));
+            }
+
+            if (converter is global::System.Text.Json.Serialization.JsonConverterFactory factory)
+            {
+                converter = factory.CreateConverter(type, options);
+                if (converter is null || converter is global::System.Text.Json.Serialization.JsonConverterFactory)
+                {
+                    throw new global::System.InvalidOperationException(string.Format("The converter '{0}' cannot return null or a JsonConverterFactory instance.", factory.GetType()));
+                }
+            }
+
+            return converter;
+        }
+
+        /// <inheritdoc/>
+        public override global::System.Text.Json.Serialization.Metadata.JsonTypeInfo? GetTypeInfo(global::System.Type type)
+        {
+            Options.TryGetTypeInfo(type, out global::System.Text.Json.Serialization.Metadata.JsonTypeInfo? typeInfo);
+            return typeInfo;
+        }
+
+        global::System.Text.Json.Serialization.Metadata.JsonTypeInfo? global::System.Text.Json.Serialization.Metadata.IJsonTypeInfoResolver.GetTypeInfo(global::System.Type type, global::System.Text.Json.JsonSerializerOptions options)
+        {
+            if (type == typeof(global::Prinonix.EncTool.Parser.AssetIndex.PkgVersionProperties))
+            {
+                return Create_PkgVersionProperties(options);
+            }
+            if (type == typeof(global::Prinonix.EncTool.Parser.AssetMetadata.BlockPatchInfo))
+            {
+                return Create_BlockPatchInfo(options);
+            }
+            if (type == typeof(global::Prinonix.EncTool.Parser.AssetMetadata.ManifestAudioPatchInfo))
+            {
+                return Create_ManifestAudioPatchInfo(options);
+            }
+            if (type == typeof(global::Prinonix.Preset.XMFBlockList))
+            {
+                return Create_XMFBlockList(options);
+            }
+            if (type == typeof(global::Prinonix.Shared.ClassStruct.CachesDataStatus))
+            {
+                return Create_CachesDataStatus(options);
+            }
+            if (type == typeof(global::Prinonix.Shared.ClassStruct.CachesType))
+            {
+                return Create_CachesType(options);
+            }
+            if (type == typeof(global::Prinonix.Shared.ClassStruct.DataProperties))
+            {
+                return Create_DataProperties(options);
+            }
+            if (type == typeof(global::Prinonix.Shared.ClassStruct.DataPropertiesContent))
+            {
+                return Create_DataPropertiesContent(options);
+            }
+            if (type == typeof(global::Prinonix.Shared.ClassStruct.FilePropertiesRemote))
+            {
+                return Create_FilePropertiesRemote(options);
+            }
+            if (type == typeof(global::Prinonix.Shared.ClassStruct.FilePropertiesRemote[]))
+            {
+                return Create_FilePropertiesRemoteArray(options);
+            }
+            if (type == typeof(global::Prinonix.Shared.ClassStruct.FileType))
+            {
+                return Create_FileType(options);
+            }
+            if (type == typeof(global::Prinonix.Shared.ClassStruct.PatchDataPropertiesContent))
+            {
+                return Create_PatchDataPropertiesContent(options);
+            }
+            if (type == typeof(global::System.Collections.Generic.Dictionary<string, string>))
+            {
+                return Create_DictionaryStringString(options);
+            }
+            if (type == typeof(global::System.Collections.Generic.List<global::Prinonix.Preset.XMFBlockList>))
+            {
+                return Create_ListXMFBlockList(options);
+            }
+            if (type == typeof(global::System.Collections.Generic.List<global::Prinonix.Shared.ClassStruct.FilePropertiesRemote>))
+            {
+                return Create_ListFilePropertiesRemote(options);
+            }
+            if (type == typeof(bool))
+            {
+                return Create_Boolean(options);
+            }
+            if (type == typeof(byte[]))
+            {
+                return Create_ByteArray(options);
+            }
+            if (type == typeof(long))
+            {
+                return Create_Int64(options);
+            }
+            if (type == typeof(object))
+            {
+                return Create_Object(options);
+            }
+            if (type == typeof(string))
+            {
+                return Create_String(options);
+            }
+            return null;
+        }
+
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.EncTool.Parser.AssetIndex.PkgVersionProperties>? _PkgVersionProperties;
+        public global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.EncTool.Parser.AssetIndex.PkgVersionProperties> PkgVersionProperties => _PkgVersionProperties ??= (global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.EncTool.Parser.AssetIndex.PkgVersionProperties>)Options.GetTypeInfo(typeof(global::Prinonix.EncTool.Parser.AssetIndex.PkgVersionProperties));
+
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.EncTool.Parser.AssetMetadata.BlockPatchInfo>? _BlockPatchInfo;
+        public global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.EncTool.Parser.AssetMetadata.BlockPatchInfo> BlockPatchInfo => _BlockPatchInfo ??= (global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.EncTool.Parser.AssetMetadata.BlockPatchInfo>)Options.GetTypeInfo(typeof(global::Prinonix.EncTool.Parser.AssetMetadata.BlockPatchInfo));
+
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.EncTool.Parser.AssetMetadata.ManifestAudioPatchInfo>? _ManifestAudioPatchInfo;
+        public global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.EncTool.Parser.AssetMetadata.ManifestAudioPatchInfo> ManifestAudioPatchInfo => _ManifestAudioPatchInfo ??= (global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.EncTool.Parser.AssetMetadata.ManifestAudioPatchInfo>)Options.GetTypeInfo(typeof(global::Prinonix.EncTool.Parser.AssetMetadata.ManifestAudioPatchInfo));
+
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.Preset.XMFBlockList>? _XMFBlockList;
+        public global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.Preset.XMFBlockList> XMFBlockList => _XMFBlockList ??= (global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.Preset.XMFBlockList>)Options.GetTypeInfo(typeof(global::Prinonix.Preset.XMFBlockList));
+
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.Shared.ClassStruct.CachesDataStatus>? _CachesDataStatus;
+        public global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.Shared.ClassStruct.CachesDataStatus> CachesDataStatus => _CachesDataStatus ??= (global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.Shared.ClassStruct.CachesDataStatus>)Options.GetTypeInfo(typeof(global::Prinonix.Shared.ClassStruct.CachesDataStatus));
+
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.Shared.ClassStruct.CachesType>? _CachesType;
+        public global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.Shared.ClassStruct.CachesType> CachesType => _CachesType ??= (global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.Shared.ClassStruct.CachesType>)Options.GetTypeInfo(typeof(global::Prinonix.Shared.ClassStruct.CachesType));
+
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.Shared.ClassStruct.DataProperties>? _DataProperties;
+        public global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.Shared.ClassStruct.DataProperties> DataProperties => _DataProperties ??= (global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.Shared.ClassStruct.DataProperties>)Options.GetTypeInfo(typeof(global::Prinonix.Shared.ClassStruct.DataProperties));
+
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.Shared.ClassStruct.DataPropertiesContent>? _DataPropertiesContent;
+        public global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.Shared.ClassStruct.DataPropertiesContent> DataPropertiesContent => _DataPropertiesContent ??= (global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.Shared.ClassStruct.DataPropertiesContent>)Options.GetTypeInfo(typeof(global::Prinonix.Shared.ClassStruct.DataPropertiesContent));
+
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.Shared.ClassStruct.FilePropertiesRemote>? _FilePropertiesRemote;
+        public global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.Shared.ClassStruct.FilePropertiesRemote> FilePropertiesRemote => _FilePropertiesRemote ??= (global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.Shared.ClassStruct.FilePropertiesRemote>)Options.GetTypeInfo(typeof(global::Prinonix.Shared.ClassStruct.FilePropertiesRemote));
+
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.Shared.ClassStruct.FilePropertiesRemote[]>? _FilePropertiesRemoteArray;
+        public global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.Shared.ClassStruct.FilePropertiesRemote[]> FilePropertiesRemoteArray => _FilePropertiesRemoteArray ??= (global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.Shared.ClassStruct.FilePropertiesRemote[]>)Options.GetTypeInfo(typeof(global::Prinonix.Shared.ClassStruct.FilePropertiesRemote[]));
+
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.Shared.ClassStruct.FileType>? _FileType;
+        public global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.Shared.ClassStruct.FileType> FileType => _FileType ??= (global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.Shared.ClassStruct.FileType>)Options.GetTypeInfo(typeof(global::Prinonix.Shared.ClassStruct.FileType));
+
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.Shared.ClassStruct.PatchDataPropertiesContent>? _PatchDataPropertiesContent;
+        public global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.Shared.ClassStruct.PatchDataPropertiesContent> PatchDataPropertiesContent => _PatchDataPropertiesContent ??= (global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.Shared.ClassStruct.PatchDataPropertiesContent>)Options.GetTypeInfo(typeof(global::Prinonix.Shared.ClassStruct.PatchDataPropertiesContent));
+
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::System.Collections.Generic.Dictionary<string, string>>? _DictionaryStringString;
+        public global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::System.Collections.Generic.Dictionary<string, string>> DictionaryStringString => _DictionaryStringString ??= (global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::System.Collections.Generic.Dictionary<string, string>>)Options.GetTypeInfo(typeof(global::System.Collections.Generic.Dictionary<string, string>));
+
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::System.Collections.Generic.List<global::Prinonix.Preset.XMFBlockList>>? _ListXMFBlockList;
+        public global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::System.Collections.Generic.List<global::Prinonix.Preset.XMFBlockList>> ListXMFBlockList => _ListXMFBlockList ??= (global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::System.Collections.Generic.List<global::Prinonix.Preset.XMFBlockList>>)Options.GetTypeInfo(typeof(global::System.Collections.Generic.List<global::Prinonix.Preset.XMFBlockList>));
+
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::System.Collections.Generic.List<global::Prinonix.Shared.ClassStruct.FilePropertiesRemote>>? _ListFilePropertiesRemote;
+        public global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::System.Collections.Generic.List<global::Prinonix.Shared.ClassStruct.FilePropertiesRemote>> ListFilePropertiesRemote => _ListFilePropertiesRemote ??= (global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::System.Collections.Generic.List<global::Prinonix.Shared.ClassStruct.FilePropertiesRemote>>)Options.GetTypeInfo(typeof(global::System.Collections.Generic.List<global::Prinonix.Shared.ClassStruct.FilePropertiesRemote>));
+
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<bool>? _Boolean;
+        public global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<bool> Boolean => _Boolean ??= (global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<bool>)Options.GetTypeInfo(typeof(bool));
+
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<byte[]>? _ByteArray;
+        public global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<byte[]> ByteArray => _ByteArray ??= (global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<byte[]>)Options.GetTypeInfo(typeof(byte[]));
+
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<long>? _Int64;
+        public global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<long> Int64 => _Int64 ??= (global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<long>)Options.GetTypeInfo(typeof(long));
+
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<object>? _Object;
+        public global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<object> Object => _Object ??= (global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<object>)Options.GetTypeInfo(typeof(object));
+
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<string>? _String;
+        public global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<string> String => _String ??= (global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<string>)Options.GetTypeInfo(typeof(string));
+
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.Shared.ClassStruct.DataPropertiesContent> Create_DataPropertiesContent(global::System.Text.Json.JsonSerializerOptions options)
+        {
+            if (!TryGetTypeInfoForRuntimeCustomConverter<global::Prinonix.Shared.ClassStruct.DataPropertiesContent>(options, out global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.Shared.ClassStruct.DataPropertiesContent> jsonTypeInfo))
+            {
+                var objectInfo = new global::System.Text.Json.Serialization.Metadata.JsonObjectInfoValues<global::Prinonix.Shared.ClassStruct.DataPropertiesContent>
+                {
+                    ObjectCreator = () => new global::Prinonix.Shared.ClassStruct.DataPropertiesContent(),
+                    ObjectWithParameterizedConstructorCreator = null,
+                    PropertyMetadataInitializer = _ => DataPropertiesContentPropInit(options),
+                    ConstructorParameterMetadataInitializer = null,
+                    ConstructorAttributeProviderFactory = static () => typeof(global::Prinonix.Shared.ClassStruct.DataPropertiesContent).GetConstructor(global::System.Reflection.BindingFlags.Instance | global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic, binder: null, global::System.Array.Empty<global::System.Type>(), modifiers: null),
+                    SerializeHandler = null,
+                };
+
+                jsonTypeInfo = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreateObjectInfo<global::Prinonix.Shared.ClassStruct.DataPropertiesContent>(options, objectInfo);
+                jsonTypeInfo.NumberHandling = null;
+            }
+
+            jsonTypeInfo.OriginatingResolver = this;
+            return jsonTypeInfo;
+        }
+
+        // The classes below have no members that this context reads or writes, so each is an
+        // empty JSON object.
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<T> Create_EmptyObject<T>(global::System.Text.Json.JsonSerializerOptions options) where T : new()
+        {
+            if (!TryGetTypeInfoForRuntimeCustomConverter<T>(options, out global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<T> jsonTypeInfo))
+            {
+                var objectInfo = new global::System.Text.Json.Serialization.Metadata.JsonObjectInfoValues<T>
+                {
+                    ObjectCreator = () => new T(),
+                    ObjectWithParameterizedConstructorCreator = null,
+                    PropertyMetadataInitializer = _ => global::System.Array.Empty<global::System.Text.Json.Serialization.Metadata.JsonPropertyInfo>(),
+                    ConstructorParameterMetadataInitializer = null,
+                    ConstructorAttributeProviderFactory = static () => typeof(T).GetConstructor(global::System.Type.EmptyTypes),
+                    SerializeHandler = null,
+                };
+
+                jsonTypeInfo = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreateObjectInfo<T>(options, objectInfo);
+                jsonTypeInfo.NumberHandling = null;
+            }
+
+            jsonTypeInfo.OriginatingResolver = this;
+            return jsonTypeInfo;
+        }
+
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.EncTool.Parser.AssetIndex.PkgVersionProperties> Create_PkgVersionProperties(global::System.Text.Json.JsonSerializerOptions options)
+            => Create_EmptyObject<global::Prinonix.EncTool.Parser.AssetIndex.PkgVersionProperties>(options);
+
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.EncTool.Parser.AssetMetadata.BlockPatchInfo> Create_BlockPatchInfo(global::System.Text.Json.JsonSerializerOptions options)
+            => Create_EmptyObject<global::Prinonix.EncTool.Parser.AssetMetadata.BlockPatchInfo>(options);
+
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.EncTool.Parser.AssetMetadata.ManifestAudioPatchInfo> Create_ManifestAudioPatchInfo(global::System.Text.Json.JsonSerializerOptions options)
+            => Create_EmptyObject<global::Prinonix.EncTool.Parser.AssetMetadata.ManifestAudioPatchInfo>(options);
+
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.Preset.XMFBlockList> Create_XMFBlockList(global::System.Text.Json.JsonSerializerOptions options)
+            => Create_EmptyObject<global::Prinonix.Preset.XMFBlockList>(options);
+
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.Shared.ClassStruct.DataProperties> Create_DataProperties(global::System.Text.Json.JsonSerializerOptions options)
+            => Create_EmptyObject<global::Prinonix.Shared.ClassStruct.DataProperties>(options);
+
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.Shared.ClassStruct.PatchDataPropertiesContent> Create_PatchDataPropertiesContent(global::System.Text.Json.JsonSerializerOptions options)
+            => Create_EmptyObject<global::Prinonix.Shared.ClassStruct.PatchDataPropertiesContent>(options);
+
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<T> Create_Value<T>(global::System.Text.Json.JsonSerializerOptions options, global::System.Text.Json.Serialization.JsonConverter<T> converter)
+        {
+            if (!TryGetTypeInfoForRuntimeCustomConverter<T>(options, out global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<T> jsonTypeInfo))
+            {
+                jsonTypeInfo = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreateValueInfo<T>(options, converter);
+            }
+
+            jsonTypeInfo.OriginatingResolver = this;
+            return jsonTypeInfo;
+        }
+
+        // CachesType and CachesDataStatus carry no converter of their own, so they are written as numbers.
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.Shared.ClassStruct.CachesDataStatus> Create_CachesDataStatus(global::System.Text.Json.JsonSerializerOptions options)
+            => Create_Value(options, global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.GetEnumConverter<global::Prinonix.Shared.ClassStruct.CachesDataStatus>(options));
+
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Prinonix.Shared.ClassStruct.CachesType> Create_CachesType(global::System.Text.Json.JsonSerializerOptions options)
+            => Create_Value(options, global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.GetEnumConverter<global::Prinonix.Shared.ClassStruct.CachesType>(options));
+
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<bool> Create_Boolean(global::System.Text.Json.JsonSerializerOptions options)
+            => Create_Value(options, global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.BooleanConverter);
+
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<byte[]> Create_ByteArray(global::System.Text.Json.JsonSerializerOptions options)
+            => Create_Value(options, global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.ByteArrayConverter);
+
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<long> Create_Int64(global::System.Text.Json.JsonSerializerOptions options)
+            => Create_Value(options, global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.Int64Converter);
+
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<object> Create_Object(global::System.Text.Json.JsonSerializerOptions options)
+            => Create_Value(options, global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.ObjectConverter);
+
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<string> Create_String(global::System.Text.Json.JsonSerializerOptions options)
+            => Create_Value(options, global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.StringConverter);
+
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::System.Collections.Generic.List<global::Prinonix.Shared.ClassStruct.FilePropertiesRemote>> Create_ListFilePropertiesRemote(global::System.Text.Json.JsonSerializerOptions options)
+            => Create_List<global::Prinonix.Shared.ClassStruct.FilePropertiesRemote>(options);
+
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::System.Collections.Generic.List<global::Prinonix.Preset.XMFBlockList>> Create_ListXMFBlockList(global::System.Text.Json.JsonSerializerOptions options)
+            => Create_List<global::Prinonix.Preset.XMFBlockList>(options);
+
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::System.Collections.Generic.List<T>> Create_List<T>(global::System.Text.Json.JsonSerializerOptions options)
+        {
+            if (!TryGetTypeInfoForRuntimeCustomConverter<global::System.Collections.Generic.List<T>>(options, out global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::System.Collections.Generic.List<T>> jsonTypeInfo))
+            {
+                var info = new global::System.Text.Json.Serialization.Metadata.JsonCollectionInfoValues<global::System.Collections.Generic.List<T>>
+                {
+                    ObjectCreator = () => new global::System.Collections.Generic.List<T>(),
+                    SerializeHandler = null,
+                };
+
+                jsonTypeInfo = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreateListInfo<global::System.Collections.Generic.List<T>, T>(options, info);
+                jsonTypeInfo.NumberHandling = null;
+            }
+
+            jsonTypeInfo.OriginatingResolver = this;
+            return jsonTypeInfo;
+        }
+
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::System.Collections.Generic.Dictionary<string, string>> Create_DictionaryStringString(global::System.Text.Json.JsonSerializerOptions options)
+        {
+            if (!TryGetTypeInfoForRuntimeCustomConverter<global::System.Collections.Generic.Dictionary<string, string>>(options, out global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::System.Collections.Generic.Dictionary<string, string>> jsonTypeInfo))
+            {
+                var info = new global::System.Text.Json.Serialization.Metadata.JsonCollectionInfoValues<global::System.Collections.Generic.Dictionary<string, string>>
+                {
+                    ObjectCreator = () => new global::System.Collections.Generic.Dictionary<string, string>(),
+                    SerializeHandler = null,
+                };
+
+                jsonTypeInfo = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreateDictionaryInfo<global::System.Collections.Generic.Dictionary<string, string>, string, string>(options, info);
+                jsonTypeInfo.NumberHandling = null;
             }
 
             jsonTypeInfo.OriginatingResolver = this;

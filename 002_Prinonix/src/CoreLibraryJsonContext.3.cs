@@ -9,12 +9,6 @@ namespace Prinonix
 {
     [JsonSerializable(typeof(Shared.ClassStruct.DataProperties))]
     [JsonSerializable(typeof(EncTool.Parser.AssetIndex.PkgVersionProperties))]
-    [JsonSourceGenerationOptions(
-        GenerationMode = JsonSourceGenerationMode.Metadata,
-        IncludeFields = true,
-        IgnoreReadOnlyFields = false,
-        DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingNull
-    )]
     [JsonSerializable(typeof(Shared.ClassStruct.DataPropertiesContent))]
     [JsonSerializable(typeof(Shared.ClassStruct.FilePropertiesRemote[]))]
     [JsonSerializable(typeof(List<Shared.ClassStruct.FilePropertiesRemote>))]

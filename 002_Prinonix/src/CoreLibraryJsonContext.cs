@@ -309,8 +309,7 @@ public sealed partial class CoreLibraryJsonContext : JsonSerializerContext
     }
 
     /// <summary>
-    /// FilePropertiesRemote has no property list of its own here and reuses the
-    /// DataPropertiesContent one. Only the members declared there are read or written for it.
+    /// FilePropertiesRemote's metadata, built from its own property list, FilePropertiesRemotePropInit.
     /// </summary>
     private JsonTypeInfo<FilePropertiesRemote> Create_FilePropertiesRemote(JsonSerializerOptions options)
     {
@@ -328,7 +327,7 @@ public sealed partial class CoreLibraryJsonContext : JsonSerializerContext
             {
                 ObjectCreator = static () => new FilePropertiesRemote(),
                 ConstructorAttributeProviderFactory = static () => typeof(FilePropertiesRemote).GetConstructor([]),
-                PropertyMetadataInitializer = _ => DataPropertiesContentPropInit(options),
+                PropertyMetadataInitializer = _ => FilePropertiesRemotePropInit(options),
             };
 
             // Property metadata is not materialised here. The initializer above is deferred until

@@ -1,0 +1,5 @@
+namespace Prinonix.Preset;
+
+public class XMFBlockList
+{
+}
