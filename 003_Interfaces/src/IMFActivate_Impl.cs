@@ -15,7 +15,7 @@ using static System.Runtime.InteropServices.ComWrappers;
 internal interface IMFActivateDispatch : IMFActivate, IMFAttributes
 {
     [FixedAddressValueType]
-    public static readonly MFActivateVtable Vtable;
+    public static readonly MFActivateVtable Vtable = new MFActivateVtable();
 
     /// <summary>
     /// Attribute members are never reached through this shim, so each one throws

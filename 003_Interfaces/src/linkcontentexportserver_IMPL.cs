@@ -23,7 +23,7 @@ internal interface IShellLinkWDispatch : Prinonix.Win32.Native.Interfaces.IShell
     /// a movable static would leave those pointers dangling.
     /// </summary>
     [FixedAddressValueType]
-    public static readonly OpaqueVtableStruct Vtable;
+    public static readonly OpaqueVtableStruct Vtable = new OpaqueVtableStruct();
 
     /// <summary>
     /// Native callers pass the interface pointer as the first argument under the member-function

@@ -1,8 +1,5 @@
-using Prinonix.Win32.Native.Enums.D3D12;
 using Prinonix.Win32.Native.Enums.DXGI;
 using Prinonix.Win32.Native.Structs;
-using Prinonix.Win32.Native.Structs.D2D;
-using Prinonix.Win32.Native.Structs.D3D;
 using Prinonix.Win32.Native.Structs.DXGI;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.Marshalling;
@@ -10,7 +7,7 @@ using System.Runtime.InteropServices.Marshalling;
 namespace Prinonix.Win32.Native.Interfaces.DXGI;
 
 [GeneratedComInterface, Guid("1BC6EA02-EF36-464F-BF0C-21CA39E5168A")]
-public partial interface IDXGIFactory4 : IDXGIFactory3
+public unsafe partial interface IDXGIFactory4 : IDXGIFactory3
 {
   #region Methods
   /// <summary>

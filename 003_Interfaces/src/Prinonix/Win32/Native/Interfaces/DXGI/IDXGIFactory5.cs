@@ -6,7 +6,7 @@ using System.Runtime.InteropServices.Marshalling;
 namespace Prinonix.Win32.Native.Interfaces.DXGI;
 
 [GeneratedComInterface, Guid("7632E1F5-EE65-4DCA-87FD-84CD75F8838D")]
-public partial interface IDXGIFactory5 : IDXGIFactory4
+public unsafe partial interface IDXGIFactory5 : IDXGIFactory4
 {
   #region Methods
   /// <summary>

@@ -1,0 +1,14 @@
+namespace Prinonix.Win32.Native.Structs;
+
+/// <summary>
+/// A COM HRESULT: four bytes, negative on failure.
+/// </summary>
+[StructLayout(LayoutKind.Sequential)]
+public readonly struct HResult(int value)
+{
+    public readonly int Value = value;
+
+    public static HResult Ok => default;
+
+    public bool Failed => Value < 0;
+}
