@@ -80,7 +80,7 @@ unsafe class Factory3InterfaceType : IIUnknownInterfaceType
     /// Iid is the identifier native callers pass to QueryInterface; it must match the interface the
     /// Vtable implements, or casts will resolve to the wrong slot layout.
     /// </summary>
-    public static Guid Iid { get; } = new(new ReadOnlySpan<byte>(new byte[]{ 2, 234, 198, 27, 54, 239, 79, 70, 191, 12, 33, 202, 57, 229, 22, 138 }));
+    public static Guid Iid { get; } = new(new ReadOnlySpan<byte>(new byte[]{ 35, 56, 72, 37, 70, 205, 125, 76, 134, 202, 71, 170, 149, 184, 55, 189 }));
 }
 /// <summary>
 /// Inherits all version 3 members, each of which throws because dispatch goes through the native
@@ -127,7 +127,7 @@ unsafe class Factory4InterfaceType : IIUnknownInterfaceType
     /// pointed to by ManagedVirtualMethodTable must stay in the same slot order as this
     /// identifier's interface.
     /// </summary>
-    public static Guid Iid { get; } = new(new ReadOnlySpan<byte>(new byte[]{ 245, 225, 50, 118, 101, 238, 202, 77, 135, 253, 132, 205, 117, 248, 131, 141 }));
+    public static Guid Iid { get; } = new(new ReadOnlySpan<byte>(new byte[]{ 2, 234, 198, 27, 54, 239, 79, 70, 191, 12, 33, 202, 57, 229, 22, 138 }));
 }
 /// <summary>
 /// Only CheckFeatureSupport has a native entry point here; the inherited members throw as in the
@@ -207,5 +207,5 @@ unsafe class LatestFactoryInterfaceType : IIUnknownInterfaceType
     /// copying them from a hyphenated string form needs the first three groups reversed, or the
     /// query will not match.
     /// </summary>
-    public static Guid Iid { get; } = new(new ReadOnlySpan<byte>(new byte[]{ 79, 105, 182, 193, 9, 255, 169, 68, 176, 60, 119, 144, 10, 10, 29, 23 }));
+    public static Guid Iid { get; } = new(new ReadOnlySpan<byte>(new byte[]{ 245, 225, 50, 118, 101, 238, 202, 77, 135, 253, 132, 205, 117, 248, 131, 141 }));
 }

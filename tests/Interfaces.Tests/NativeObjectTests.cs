@@ -1,0 +1,118 @@
+using System;
+using Prinonix.Win32.Native.Enums.DXGI;
+using Prinonix.Win32.Native.Interfaces.DXGI;
+using Prinonix.Win32.Native.Interfaces.MediaFoundation;
+using Prinonix.Win32.Native.Structs.DXGI;
+using Stubs.Win32;
+
+namespace Prinonix.Interfaces.Tests;
+
+/// <summary>
+/// Jobs 7 and 8: the generated wrappers over native objects (here the stand-ins' own COM objects).
+/// </summary>
+public unsafe class NativeObjectTests
+{
+    internal static readonly StrategyBasedComWrappers Native = new();
+
+    internal static T Wrap<T>(object managed, ComWrappers wrappers)
+    {
+        nint unknown = wrappers.GetOrCreateComInterfaceForObject(managed, CreateComInterfaceFlags.None);
+        try
+        {
+            return (T)Native.GetOrCreateObjectForComInstance(unknown, CreateObjectFlags.UniqueInstance);
+        }
+        finally
+        {
+            Marshal.Release(unknown);
+        }
+    }
+
+    [Fact]
+    public void CallerDrivesDeviceAndAdapter()
+    {
+        var stub = new DXGIDeviceStub();
+        var device = Wrap<IDXGIDevice3>(stub, Native);
+
+        Assert.Equal(HResult.Ok, device.GetAdapter(out IDXGIAdapter adapter));
+        // The marshaller hands back the stand-in's own object; a native adapter is reached through its wrapper.
+        Assert.Same(stub.Adapter, adapter);
+        adapter = Wrap<IDXGIAdapter>(adapter, Native);
+        adapter.GetDesc(out DXGI_ADAPTER_DESC desc);
+        adapter.CheckInterfaceSupport(typeof(IDXGIDevice).GUID, out long umdVersion);
+        Assert.Equal("Stand-in adapter", new string(desc.Description));
+        Assert.Equal(DXGIAdapterStub.UmdVersion, umdVersion);
+        Assert.Equal(0, adapter.EnumOutputs(0, out IDXGIOutput output));
+        Assert.NotNull(output);
+        Assert.Equal(unchecked((int)0x887A0002), adapter.EnumOutputs(1, out _));
+
+        nint[] resources = [11, 12];
+        var residency = new DXGI_RESIDENCY[2];
+        Assert.Equal(HResult.Ok, device.QueryResourceResidency(resources, residency, 2));
+        Assert.All(residency, r => Assert.Equal(DXGI_RESIDENCY.DXGI_RESIDENCY_FULLY_RESIDENT, r));
+
+        device.SetGPUThreadPriority(-3);
+        device.GetGPUThreadPriority(out int priority);
+        device.SetMaximumFrameLatency(5);
+        device.GetMaximumFrameLatency(out uint latency);
+        device.Trim();
+        Assert.Equal((-3, 5u, 1), (priority, latency, stub.TrimCount));
+
+        var resource = Wrap<IDXGIDeviceSubObject>(new DXGIResourceStub(stub), Native);
+        resource.GetDevice(typeof(IDXGIDevice1).GUID, out nint devicePointer);
+        var sameDevice = (IDXGIDevice1)Native.GetOrCreateObjectForComInstance(devicePointer, CreateObjectFlags.UniqueInstance);
+        Marshal.Release(devicePointer);
+        sameDevice.GetMaximumFrameLatency(out uint sameLatency);
+        Assert.Equal(5u, sameLatency);
+    }
+
+    [Fact]
+    public void CallerDrivesMediaTypeAndSourceReader()
+    {
+        Guid video = new("73646976-0000-0010-8000-00aa00389b71"), h264 = new("34363248-0000-0010-8000-00aa00389b71"), name = Guid.NewGuid();
+        var stub = new MFMediaTypeStub();
+        stub.Items[MFMediaTypeStub.MF_MT_FRAME_SIZE] = (640UL << 32) | 480;
+        stub.Items[name] = "main";
+        var type = Wrap<IMFMediaType>(stub, Native);
+
+        type.SetGUID(MFMediaTypeStub.MF_MT_MAJOR_TYPE, video);
+        type.SetGUID(MFMediaTypeStub.MF_MT_SUBTYPE, h264);
+        type.SetUINT32(MFMediaTypeStub.MF_MT_ALL_SAMPLES_INDEPENDENT, 1);
+        Assert.Equal(HResult.Ok, type.GetMajorType(out Guid major));
+        type.GetGUID(MFMediaTypeStub.MF_MT_SUBTYPE, out Guid subtype);
+        type.GetUINT32(MFMediaTypeStub.MF_MT_ALL_SAMPLES_INDEPENDENT, out uint independent);
+        type.GetUINT64(MFMediaTypeStub.MF_MT_FRAME_SIZE, out ulong frameSize);
+        type.GetAllocatedString(name, out string text, out uint length);
+        type.IsCompressedFormat(out bool compressed);
+        Assert.Equal((video, h264, 1u, (640UL << 32) | 480, "main", 4u, false), (major, subtype, independent, frameSize, text, length, compressed));
+
+        var copy = new MFMediaTypeStub();
+        foreach (var item in stub.Items) copy.Items.Add(item.Key, item.Value);
+        Assert.Equal(HResult.Ok, type.IsEqual(Wrap<IMFMediaType>(copy, Native), out uint flags));
+        Assert.Equal(7u, flags);
+        copy.Items[MFMediaTypeStub.MF_MT_SUBTYPE] = video;
+        Assert.Equal(new HResult(1), type.IsEqual(Wrap<IMFMediaType>(copy, Native), out flags));
+        Assert.Equal(MFMediaTypeStub.MF_MEDIATYPE_EQUAL_MAJOR_TYPES, flags);
+
+        var readerStub = new MFSourceReaderStub(3);
+        var reader = Wrap<IMFSourceReader>(readerStub, Native);
+        Assert.Equal(HResult.Ok, reader.SetStreamSelection(MFSourceReaderStub.MF_SOURCE_READER_ALL_STREAMS, true));
+        Assert.Equal(HResult.Ok, reader.SetStreamSelection(1, false));
+        Assert.Equal([true, false, true], readerStub.Selected);
+    }
+
+    [Fact]
+    public void PreserveSigReturnsFailuresWhileOtherCallsThrow()
+    {
+        var device = Wrap<IDXGIDevice1>(new DXGIDeviceStub(), Native);
+        var adapter = Wrap<IDXGIAdapter>(new DXGIAdapterStub(), Native);
+        var type = Wrap<IMFMediaType>(new MFMediaTypeStub(), Native);
+        var reader = Wrap<IMFSourceReader>(new MFSourceReaderStub(1), Native);
+
+        Assert.Equal(unchecked((int)0x80070057), device.SetGPUThreadPriority(8).Value);
+        Assert.Equal(unchecked((int)0x80070057), device.QueryResourceResidency([5, 0], new DXGI_RESIDENCY[2], 2).Value);
+        Assert.Equal(MFMediaTypeStub.MF_E_ATTRIBUTENOTFOUND, type.GetMajorType(out _).Value);
+        Assert.Equal(MFSourceReaderStub.MF_E_INVALIDSTREAMNUMBER, reader.SetStreamSelection(4, true).Value);
+        Assert.Throws<ArgumentException>(() => device.SetMaximumFrameLatency(17));
+        Assert.Equal(unchecked((int)0x887A0004), Assert.Throws<COMException>(() => adapter.CheckInterfaceSupport(Guid.Empty, out _)).HResult);
+    }
+}
