@@ -78,7 +78,7 @@ namespace FFmpegInteropX
         /// A zero pointer gives null, so a native null maps to a managed null with no wrapper
         /// allocated.
         /// </summary>
-        public static FFmpegMediaSource FromAbi(nint thisPtr) => thisPtr == (nint)0 ? null : ABI.FFmpegInteropX.FFmpegMediaSource.FromAbi(thisPtr);
+        public static FFmpegMediaSource FromAbi(nint thisPtr) => thisPtr == (nint)0 ? null : global::WinRT.MarshalInspectable<global::FFmpegInteropX.FFmpegMediaSource>.FromAbi(thisPtr);
         /// <summary>
         /// Queries the given reference for IFFmpegMediaSource. An object that does not support that
         /// interface fails here, not later on the first call.
@@ -210,7 +210,7 @@ namespace FFmpegInteropX
         /// <summary>
         /// Returns null for a zero pointer instead of wrapping it.
         /// </summary>
-        public static FrameGrabber FromAbi(nint thisPtr) => thisPtr == (nint)0 ? null : ABI.FFmpegInteropX.FrameGrabber.FromAbi(thisPtr);
+        public static FrameGrabber FromAbi(nint thisPtr) => thisPtr == (nint)0 ? null : global::WinRT.MarshalInspectable<global::FFmpegInteropX.FrameGrabber>.FromAbi(thisPtr);
         internal FrameGrabber(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.FFmpegInteropX.IFrameGrabberMethods.IID);
         /// <summary>
         /// Equality compares native pointers, so separate wrappers around one native object count
@@ -317,7 +317,7 @@ namespace FFmpegInteropX
             WinRT.ComWrappersHelper.Init(_inner, false);
         }
 
-        public static MediaSourceConfig FromAbi(nint thisPtr) => thisPtr == (nint)0 ? null : ABI.FFmpegInteropX.MediaSourceConfig.FromAbi(thisPtr);
+        public static MediaSourceConfig FromAbi(nint thisPtr) => thisPtr == (nint)0 ? null : global::WinRT.MarshalInspectable<global::FFmpegInteropX.MediaSourceConfig>.FromAbi(thisPtr);
         internal MediaSourceConfig(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.FFmpegInteropX.IMediaSourceConfigMethods.IID);
         public static bool operator ==(MediaSourceConfig x, MediaSourceConfig y) => (x?.ThisPtr ?? (nint)0) == (y?.ThisPtr ?? (nint)0);
         public static bool operator !=(MediaSourceConfig x, MediaSourceConfig y) => !(x == y);

@@ -2,6 +2,7 @@ using System;
 
 namespace ABI.FFmpegInteropX
 {
+    using WinRT = global::WinRT;
 #pragma warning disable CA2257
 #if EMBED
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
@@ -51,6 +52,7 @@ namespace ABI.FFmpegInteropX
 }
 namespace ABI.FFmpegInteropX
 {
+    using WinRT = global::WinRT;
 #pragma warning disable CA2257
 #if EMBED
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
@@ -100,6 +102,7 @@ namespace ABI.FFmpegInteropX
 }
 namespace ABI.FFmpegInteropX
 {
+    using WinRT = global::WinRT;
 #pragma warning disable CA2257
 #if EMBED
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
@@ -149,6 +152,7 @@ namespace ABI.FFmpegInteropX
 }
 namespace ABI.FFmpegInteropX
 {
+    using WinRT = global::WinRT;
 #pragma warning disable CA2257
 #if EMBED
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
@@ -198,6 +202,7 @@ namespace ABI.FFmpegInteropX
 }
 namespace ABI.FFmpegInteropX
 {
+    using WinRT = global::WinRT;
 #pragma warning disable CA2257
 #if EMBED
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
