@@ -1,5 +1,5 @@
 // Grabs the frame at a given time from a video file into a .bmp, and prints the video stream's
-// width, height, frame rate and the duration.
+// width, height, frame rate and the duration. Here it runs on the stand-ins from stubs/FFmpegInteropX.
 using System;
 using System.Globalization;
 using System.IO;
@@ -12,6 +12,7 @@ if (args.Length is < 2 or > 3)
 }
 
 string output = args.Length == 3 ? args[2] : "frame.bmp";
+Stubs.FFmpegInteropX.FFmpegInteropXStandIn.Install();
 try
 {
     using FrameGrabber grabber = await FrameGrabber.CreateFromFileAsync(Path.GetFullPath(args[0]));
