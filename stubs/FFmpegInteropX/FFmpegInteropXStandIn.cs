@@ -40,6 +40,8 @@ public static class FFmpegInteropXStandIn
     {
         "FFmpegInteropX.FrameGrabber" => new FrameGrabberStatics().GetInterface(iid),
         "FFmpegInteropX.MediaSourceConfig" => new MediaSourceConfigFactory().GetInterface(iid),
+        "FFmpegInteropX.FFmpegMediaSource" => new FFmpegMediaSourceStatics().GetInterface(iid),
+        "Windows.Media.Playback.MediaPlayer" => new MediaPlayerFactory().GetInterface(iid),
         _ => 0,
     };
 }

@@ -81,7 +81,8 @@ public abstract class WinRTObject
             List<ComInterfaceEntry> entries = [];
             foreach ((Guid iid, (int Slot, nint Function)[] slots) in interfaces)
             {
-                int size = Math.Max(6, slots.Max(s => s.Slot) + 1);
+                // Members nobody calls here answer E_NOTIMPL, up to a table longer than any of these interfaces'.
+                int size = slots.Select(s => s.Slot + 1).Append(64).Max();
                 var table = (nint*)NativeMemory.Alloc((nuint)(size * sizeof(nint)));
                 GetIUnknownImpl(out table[0], out table[1], out table[2]);
                 table[3] = (nint)(delegate* unmanaged<nint, uint*, Guid**, int>)&GetIids;
