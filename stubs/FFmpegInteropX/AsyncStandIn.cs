@@ -138,7 +138,7 @@ public sealed class AsyncStandIn : WinRTObject
 
     // The work is not cancellable; Cancel is accepted and the operation runs to its end.
     [UnmanagedCallersOnly]
-    private static unsafe int Cancel(nint thisPtr) => 0;
+    private static int Cancel(nint thisPtr) => 0;
 
     [UnmanagedCallersOnly]
     private static unsafe int Close(nint thisPtr) => Invoke(thisPtr, (AsyncStandIn o) =>

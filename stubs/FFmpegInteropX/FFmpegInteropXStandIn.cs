@@ -39,9 +39,9 @@ public static class FFmpegInteropXStandIn
     private static nint Activate(string className, Guid iid) => className switch
     {
         "FFmpegInteropX.FrameGrabber" => new FrameGrabberStatics().GetInterface(iid),
-        "FFmpegInteropX.MediaSourceConfig" => new MediaSourceConfigFactory().GetInterface(iid),
+        "FFmpegInteropX.MediaSourceConfig" => new ActivationFactoryStandIn(className, () => new MediaSourceConfigStandIn()).GetInterface(iid),
         "FFmpegInteropX.FFmpegMediaSource" => new FFmpegMediaSourceStatics().GetInterface(iid),
-        "Windows.Media.Playback.MediaPlayer" => new MediaPlayerFactory().GetInterface(iid),
+        "Windows.Media.Playback.MediaPlayer" => new ActivationFactoryStandIn(className, () => new MediaPlayerStandIn()).GetInterface(iid),
         _ => 0,
     };
 }

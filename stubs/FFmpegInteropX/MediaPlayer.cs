@@ -3,22 +3,6 @@
 namespace Stubs.FFmpegInteropX;
 
 /// <summary>
-/// MediaPlayer's activation factory: IActivationFactory.ActivateInstance (slot 6).
-/// </summary>
-public sealed class MediaPlayerFactory : WinRTObject
-{
-    private static unsafe readonly InterfaceTables s_vtables = new((WinRT.Interop.IID.IID_IActivationFactory, [(6, (nint)(delegate* unmanaged<nint, nint*, int>)&ActivateInstance)]));
-
-    internal override string RuntimeClassName => "Windows.Media.Playback.MediaPlayer";
-
-    internal override InterfaceTables Vtables => s_vtables;
-
-    [UnmanagedCallersOnly]
-    private static unsafe int ActivateInstance(nint thisPtr, nint* instance)
-        => Invoke(thisPtr, (MediaPlayerFactory _) => *instance = new MediaPlayerStandIn().GetInterface(WinRT.Interop.IID.IID_IInspectable));
-}
-
-/// <summary>
 /// IMediaPlayer (default, nothing called), IMediaPlayerSource2's Source (get 6, put 7), IClosable.
 /// </summary>
 public sealed class MediaPlayerStandIn : WinRTObject

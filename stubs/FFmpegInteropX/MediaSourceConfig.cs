@@ -1,24 +1,8 @@
-// Part of the stand-in for the native FFmpegInteropX component: MediaSourceConfig, activated
-// through IActivationFactory, and its VideoConfig, which keep the values the caller sets.
+// Part of the stand-in for the native FFmpegInteropX component: MediaSourceConfig and its
+// VideoConfig, which keep the values the caller sets.
 using Methods = ABI.FFmpegInteropX;
 
 namespace Stubs.FFmpegInteropX;
-
-/// <summary>
-/// MediaSourceConfig's activation factory: IActivationFactory.ActivateInstance (slot 6).
-/// </summary>
-public sealed class MediaSourceConfigFactory : WinRTObject
-{
-    private static unsafe readonly InterfaceTables s_vtables = new((WinRT.Interop.IID.IID_IActivationFactory, [(6, (nint)(delegate* unmanaged<nint, nint*, int>)&ActivateInstance)]));
-
-    internal override string RuntimeClassName => "FFmpegInteropX.MediaSourceConfig";
-
-    internal override InterfaceTables Vtables => s_vtables;
-
-    [UnmanagedCallersOnly]
-    private static unsafe int ActivateInstance(nint thisPtr, nint* instance)
-        => Invoke(thisPtr, (MediaSourceConfigFactory _) => *instance = new MediaSourceConfigStandIn().GetInterface(WinRT.Interop.IID.IID_IInspectable));
-}
 
 /// <summary>
 /// IMediaSourceConfig.Video (slot 14).

@@ -66,7 +66,7 @@ public abstract class WinRTObject
     }
 
     [UnmanagedCallersOnly]
-    private static unsafe int NotImplemented(nint thisPtr) => unchecked((int)0x80004001);
+    private static int NotImplemented(nint thisPtr) => unchecked((int)0x80004001);
 
     /// <summary>
     /// The native tables of one kind of object, built once and kept for the process.
@@ -102,6 +102,24 @@ public abstract class WinRTObject
             entries.CopyTo(new Span<ComInterfaceEntry>(Entries, Count));
         }
     }
+}
+
+/// <summary>
+/// A class's activation factory: IActivationFactory.ActivateInstance (slot 6) makes a new instance.
+/// </summary>
+public sealed class ActivationFactoryStandIn(string className, Func<WinRTObject> create) : WinRTObject
+{
+    private static unsafe readonly InterfaceTables s_vtables = new((WinRT.Interop.IID.IID_IActivationFactory, [(6, (nint)(delegate* unmanaged<nint, nint*, int>)&ActivateInstance)]));
+
+    internal override string RuntimeClassName => className;
+
+    internal override InterfaceTables Vtables => s_vtables;
+
+    private WinRTObject Create() => create();
+
+    [UnmanagedCallersOnly]
+    private static unsafe int ActivateInstance(nint thisPtr, nint* instance)
+        => Invoke(thisPtr, (ActivationFactoryStandIn o) => *instance = o.Create().GetInterface(WinRT.Interop.IID.IID_IInspectable));
 }
 
 internal sealed unsafe class StandInComWrappers : ComWrappers
