@@ -23,8 +23,9 @@ public sealed class MediaSourceConfigStandIn : WinRTObject
 
 /// <summary>
 /// IVideoConfig's setters: VideoDecoderMode (7), VideoOutputAllow10bit (21), VideoOutputAllowBgra8
-/// (23), VideoOutputAllowNv12 (25) and MaxDecoderThreads (27). Decoding reads MaxDecoderThreads as
-/// ffmpeg's -threads; ffmpeg has no match for the others, which are kept.
+/// (23), VideoOutputAllowNv12 (25) and MaxDecoderThreads (27). FFmpegMediaSource hands
+/// MaxDecoderThreads to ffprobe's decoders as -threads; ffmpeg has no match for the others, which
+/// are kept. FrameGrabber takes no config.
 /// </summary>
 public sealed class VideoConfigStandIn : WinRTObject
 {

@@ -25,18 +25,27 @@ public sealed class FFmpegMediaSourceStatics : WinRTObject
 
     internal override InterfaceTables Vtables => s_vtables;
 
+    /// <summary>
+    /// The config is this component's own: its MaxDecoderThreads reaches the decoders that
+    /// ffprobe opens to read the streams, as -threads.
+    /// </summary>
+    private static unsafe string DecoderArguments(nint config)
+        => config != 0 && ComWrappers.ComInterfaceDispatch.GetInstance<MediaSourceConfigStandIn>((ComWrappers.ComInterfaceDispatch*)config).Video.MaxDecoderThreads is > 0 and uint threads
+            ? $"-threads {threads}"
+            : null;
+
     private static nint Open(Func<Task<IMediaAnalysis>> probe)
         => AsyncStandIn.Operation<global::FFmpegInteropX.FFmpegMediaSource>(Methods.IFFmpegMediaSourceMethods.IID, async () => new FFmpegMediaSourceStandIn(await probe()));
 
     // ffprobe reads the stream's bytes from a file, since some containers need seeking.
-    private static async Task<IMediaAnalysis> ProbeStream(Stream stream)
+    private static async Task<IMediaAnalysis> ProbeStream(Stream stream, string arguments)
     {
         string copy = Path.GetTempFileName();
         try
         {
             await using (FileStream file = File.Create(copy))
                 await stream.CopyToAsync(file);
-            return await FFProbe.AnalyseAsync(copy);
+            return await FFProbe.AnalyseAsync(copy, null, arguments);
         }
         finally
         {
@@ -48,21 +57,24 @@ public sealed class FFmpegMediaSourceStatics : WinRTObject
     private static unsafe int CreateFromStreamAsync(nint thisPtr, nint stream, nint config, ulong windowId, nint* operation) => Invoke(thisPtr, (FFmpegMediaSourceStatics _) =>
     {
         Stream input = MarshalInterface<global::Windows.Storage.Streams.IRandomAccessStream>.FromAbi(stream).AsStreamForRead();
-        *operation = Open(() => ProbeStream(input));
+        string arguments = DecoderArguments(config);
+        *operation = Open(() => ProbeStream(input, arguments));
     });
 
     [UnmanagedCallersOnly]
     private static unsafe int CreateFromUriAsync(nint thisPtr, nint uri, nint config, ulong windowId, nint* operation) => Invoke(thisPtr, (FFmpegMediaSourceStatics _) =>
     {
         var address = new Uri(MarshalString.FromAbi(uri));
-        *operation = Open(() => FFProbe.AnalyseAsync(address));
+        string arguments = DecoderArguments(config);
+        *operation = Open(() => FFProbe.AnalyseAsync(address, null, arguments));
     });
 
     [UnmanagedCallersOnly]
     private static unsafe int CreateFromFileAsync(nint thisPtr, nint fileName, nint config, ulong windowId, nint* operation) => Invoke(thisPtr, (FFmpegMediaSourceStatics _) =>
     {
         string path = MarshalString.FromAbi(fileName);
-        *operation = Open(() => FFProbe.AnalyseAsync(path));
+        string arguments = DecoderArguments(config);
+        *operation = Open(() => FFProbe.AnalyseAsync(path, null, arguments));
     });
 }
 
