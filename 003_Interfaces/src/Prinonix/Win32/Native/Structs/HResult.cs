@@ -9,6 +9,4 @@ public readonly struct HResult(int value)
     public readonly int Value = value;
 
     public static HResult Ok => default;
-
-    public bool Failed => Value < 0;
 }
