@@ -22,9 +22,8 @@ public sealed partial class CoreLibraryJsonContext : JsonSerializerContext
 {
     /// <summary>
     /// Builds the property list that both reading and writing use for DataPropertiesContent
-    /// records. Every getter and setter casts the target object to DataPropertiesContent, so any
-    /// type that borrows this list must be convertible to it, or each access throws
-    /// InvalidCastException. IgnoreCondition is null on every entry, so the context-wide
+    /// records. Every getter and setter casts the target object to DataPropertiesContent.
+    /// IgnoreCondition is null on every entry, so the context-wide
     /// WhenWritingNull rule applies: a null string, byte array or PatchProperty is left out of the
     /// output rather than written as null.
     /// </summary>
@@ -33,7 +32,7 @@ public sealed partial class CoreLibraryJsonContext : JsonSerializerContext
         // Entries are written in this array's order. ConcatN, ConcatNRemote, ConcatURL,
         // ConcatPath, CRCArray and CRCLower have no setter, so they are emitted when writing but
         // ignored when reading. CRCArray is a byte array, which the serializer writes as a Base64
-        // string. CS is the only entry with AllowReadingFromString, so a file list may carry a
+        // string. CS is the only entry with AllowReadingFromString, so a cache entry may carry a
         // size as 1234 or as "1234"; the size is still written back as a plain number. DataType,
         // Status and PatchProperty use whatever converters the options resolve for their own
         // types, since Converter is null on every entry.
@@ -334,7 +333,7 @@ public sealed partial class CoreLibraryJsonContext : JsonSerializerContext
             // the serializer configures this type info.
             jsonTypeInfo = JsonMetadataServices.CreateObjectInfo(options, objectInfo);
             // Null here means the type adds no number handling of its own beyond what the options
-            // give. The string tolerance on CS comes only from its per-property setting.
+            // give.
             jsonTypeInfo.NumberHandling = null;
         }
 

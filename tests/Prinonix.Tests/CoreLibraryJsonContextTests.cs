@@ -21,7 +21,10 @@ public class CoreLibraryJsonContextTests
         Assert.Equal(FileType.Block, list[0].FT);
         Assert.Equal(20, list[1].S);
         Assert.Empty(list[0].BlkC);
-        Assert.Equal(JsonSerializer.Serialize(array, Context.FilePropertiesRemoteArray), JsonSerializer.Serialize(list, Context.ListFilePropertiesRemote));
+        string written = JsonSerializer.Serialize(array, Context.FilePropertiesRemoteArray);
+        Assert.Contains("\"FT\":\"Block\",", written);
+        Assert.Contains("\"S\":10,", written);
+        Assert.Equal(written, JsonSerializer.Serialize(list, Context.ListFilePropertiesRemote));
     }
 
     [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Text.Json.Serialization;
 
 namespace Prinonix.Shared.ClassStruct;
 
@@ -31,6 +32,7 @@ public class DataPropertiesContent
     public string CRC { get; set; }
     public byte[] CRCArray => CRC is null ? null : Convert.FromHexString(CRC);
     public string CRCLower => CRC?.ToLowerInvariant();
+    [JsonNumberHandling(JsonNumberHandling.AllowReadingFromString)]
     public long CS { get; set; }
     public CachesType DataType { get; set; }
     public CachesDataStatus Status { get; set; }
