@@ -21,7 +21,13 @@ public sealed unsafe class DispatchComWrappers : ComWrappers
         (nint entries, count) = s_entries.GetOrAdd(obj.GetType(), static type =>
         {
             List<ComInterfaceEntry> list = [];
-            if (type.IsAssignableTo(typeof(IDXGIFactory3))) list.Add(Entry<Factory3InterfaceType>());
+            if (type.IsAssignableTo(typeof(IDXGIFactory3)))
+            {
+                list.Add(Entry<Factory3InterfaceType>());
+                // IDXGIObject, IDXGIFactory, 1 and 2 answer QueryInterface too: their slots begin Factory3's table.
+                foreach (Type baseInterface in typeof(IDXGIFactory3).GetInterfaces())
+                    list.Add(new() { IID = baseInterface.GUID, Vtable = (nint)Factory3InterfaceType.ManagedVirtualMethodTable });
+            }
             if (type.IsAssignableTo(typeof(IDXGIFactory4))) list.Add(Entry<Factory4InterfaceType>());
             if (type.IsAssignableTo(typeof(IDXGIFactory5))) list.Add(Entry<LatestFactoryInterfaceType>());
             if (type.IsAssignableTo(typeof(IMFActivate))) list.Add(Entry<MFActivateComMarshaller>());

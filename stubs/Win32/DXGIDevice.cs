@@ -1,9 +1,10 @@
 // Stand-in for Windows' DXGI runtime (a device, its adapter, one output and a resource), which
-// these machines lack. It does only what a caller of IDXGIDevice and IDXGIAdapter calls here; the
+// these machines lack. It does only what a caller of IDXGIDevice and IDXGIAdapter1 calls here; the
 // rest throws NotImplementedException.
 using Prinonix.Win32.Native.Enums.DXGI;
 using Prinonix.Win32.Native.Interfaces.DXGI;
 using Prinonix.Win32.Native.Structs.DXGI;
+using System.Runtime.CompilerServices;
 
 namespace Stubs.Win32;
 
@@ -113,12 +114,14 @@ public partial class DXGIResourceStub(DXGIDeviceStub device) : DXGIObjectStub, I
 }
 
 /// <summary>
-/// An adapter with <see cref="OutputCount"/> outputs that supports devices of IDXGIDevice.
+/// An adapter with <see cref="OutputCount"/> outputs that supports devices of IDXGIDevice; a
+/// software adapter, as no hardware stands behind it.
 /// </summary>
 [GeneratedComClass]
-public partial class DXGIAdapterStub : DXGIObjectStub, IDXGIAdapter
+public partial class DXGIAdapterStub : DXGIObjectStub, IDXGIAdapter1
 {
     public const long UmdVersion = 0x0001_0002_0003_0004;
+    public const uint DXGI_ADAPTER_FLAG_SOFTWARE = 2;
 
     public string Description { get; init; } = "Stand-in adapter";
 
@@ -137,6 +140,16 @@ public partial class DXGIAdapterStub : DXGIObjectStub, IDXGIAdapter
             Description.AsSpan(0, Math.Min(Description.Length, 127)).CopyTo(new Span<char>(description, 128));
         pDesc.VendorId = 0x1414;
         pDesc.AdapterLuid = new LUID { LowPart = (uint)GetHashCode() };
+    }
+
+    /// <summary>
+    /// DXGI_ADAPTER_DESC1 is DXGI_ADAPTER_DESC followed by Flags.
+    /// </summary>
+    public void GetDesc1(out DXGI_ADAPTER_DESC1 pDesc)
+    {
+        pDesc = default;
+        GetDesc(out Unsafe.As<DXGI_ADAPTER_DESC1, DXGI_ADAPTER_DESC>(ref pDesc));
+        pDesc.Flags = DXGI_ADAPTER_FLAG_SOFTWARE;
     }
 
     public void CheckInterfaceSupport(in Guid interfaceName, out long pUMDVersion)

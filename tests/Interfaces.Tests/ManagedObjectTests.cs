@@ -33,7 +33,7 @@ public unsafe class ManagedObjectTests
         public HResult CreateSwapChain(nint pDevice, DXGI_SWAP_CHAIN_DESC* pDesc, out IDXGISwapChain ppSwapChain) => throw new NotImplementedException();
         public void CreateSoftwareAdapter(nint Module, out IDXGIAdapter ppAdapter) => throw new NotImplementedException();
         public HResult EnumAdapters1(uint Adapter, out IDXGIAdapter1 ppAdapter) => throw new NotImplementedException();
-        public bool IsCurrent() => throw new NotImplementedException();
+        public bool IsCurrent() => true;
         public bool IsWindowedStereoEnabled() => throw new NotImplementedException();
         public void CreateSwapChainForHwnd(void* pDevice, void* hWnd, DXGI_SWAP_CHAIN_DESC1* pDesc, DXGI_SWAP_CHAIN_FULLSCREEN_DESC* pFullscreenDesc, IDXGIOutput? pRestrictToOutput, out IDXGISwapChain1 ppSwapChain) => throw new NotImplementedException();
         public void CreateSwapChainForCoreWindow(void* pDevice, void* pWindow, DXGI_SWAP_CHAIN_DESC1* pDesc, IDXGIOutput? pRestrictToOutput, out IDXGISwapChain1 ppSwapChain) => throw new NotImplementedException();
@@ -94,7 +94,15 @@ public unsafe class ManagedObjectTests
     {
         public HResult ShutdownResult, DetachResult;
         public bool Throw;
-        public HResult ActivateObject() => default;
+
+        public HResult ActivateObject(in Guid riid, out nint ppv)
+        {
+            nint unknown = Dispatch.GetOrCreateComInterfaceForObject(new Attributes(), CreateComInterfaceFlags.None);
+            int hr = Marshal.QueryInterface(unknown, in riid, out ppv);
+            Marshal.Release(unknown);
+            return new HResult(hr);
+        }
+
         public HResult ShutdownObject() => Throw ? throw new InvalidOperationException() : ShutdownResult;
         public HResult DetachObject() => Throw ? throw new InvalidOperationException() : DetachResult;
     }
@@ -136,6 +144,7 @@ public unsafe class ManagedObjectTests
         int tearing = 0;
 
         Assert.Equal(DXGI_CREATE_FACTORY_FLAGS.DXGI_CREATE_FACTORY_DEBUG, factory3.GetCreationFlags());
+        Assert.True(((IDXGIFactory1)factory3).IsCurrent());
         ((IDXGIFactory4)factory3).EnumWarpAdapter(&iid, out nint warp);
         Assert.Equal(iid.GetHashCode(), warp);
         ((IDXGIFactory5)factory3).CheckFeatureSupport(DXGI_FEATURE.DXGI_FEATURE_PRESENT_ALLOW_TEARING, &tearing, sizeof(int));
@@ -147,8 +156,10 @@ public unsafe class ManagedObjectTests
     {
         var managed = new Activate { ShutdownResult = new HResult(1), DetachResult = new HResult(unchecked((int)0x80004005)) };
         var activate = Wrap<IMFActivate>(managed, Dispatch);
-        var attributes = Wrap<IMFAttributes>(new Attributes(), Dispatch);
 
+        Assert.Equal(HResult.Ok, activate.ActivateObject(typeof(IMFAttributes).GUID, out nint activated));
+        var attributes = (IMFAttributes)Native.GetOrCreateObjectForComInstance(activated, CreateObjectFlags.UniqueInstance);
+        Marshal.Release(activated);
         Assert.Equal(new HResult(1), activate.ShutdownObject());
         Assert.Equal(new HResult(unchecked((int)0x80004005)), activate.DetachObject());
         Assert.Equal(HResult.Ok, attributes.GetUINT32(Guid.Empty, out uint value));
@@ -199,6 +210,7 @@ public unsafe class ManagedObjectTests
         Assert.Throws<NotSupportedException>(() => factory.CheckFeatureSupport(0, data, sizeof(int)));
         Assert.Equal(unchecked((int)0x80131509), activate.ShutdownObject().Value);
         Assert.Equal(unchecked((int)0x80131509), activate.DetachObject().Value);
+        Assert.Equal(unchecked((int)0x80004001), activate.GetUINT64(Guid.Empty, out _).Value);
         Assert.All(linkCalls, call => Assert.Equal(unchecked((int)0x80070005), Assert.ThrowsAny<Exception>(call).HResult));
     }
 }

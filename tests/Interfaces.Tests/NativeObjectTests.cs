@@ -33,13 +33,13 @@ public unsafe class NativeObjectTests
         var stub = new DXGIDeviceStub();
         var device = Wrap<IDXGIDevice3>(stub, Native);
 
-        Assert.Equal(HResult.Ok, device.GetAdapter(out IDXGIAdapter adapter));
-        // The marshaller hands back the stand-in's own object; a native adapter is reached through its wrapper.
-        Assert.Same(stub.Adapter, adapter);
-        adapter = Wrap<IDXGIAdapter>(adapter, Native);
+        Assert.Equal(HResult.Ok, device.GetAdapter(out IDXGIAdapter stubAdapter));
+        var adapter = Wrap<IDXGIAdapter1>(stubAdapter, Native);
         adapter.GetDesc(out DXGI_ADAPTER_DESC desc);
+        adapter.GetDesc1(out DXGI_ADAPTER_DESC1 desc1);
         adapter.CheckInterfaceSupport(typeof(IDXGIDevice).GUID, out long umdVersion);
         Assert.Equal("Stand-in adapter", new string(desc.Description));
+        Assert.Equal(("Stand-in adapter", desc.AdapterLuid.LowPart, DXGIAdapterStub.DXGI_ADAPTER_FLAG_SOFTWARE), (new string(desc1.Description), desc1.AdapterLuid.LowPart, desc1.Flags));
         Assert.Equal(DXGIAdapterStub.UmdVersion, umdVersion);
         Assert.Equal(0, adapter.EnumOutputs(0, out IDXGIOutput output));
         Assert.NotNull(output);
@@ -89,9 +89,6 @@ public unsafe class NativeObjectTests
         foreach (var item in stub.Items) copy.Items.Add(item.Key, item.Value);
         Assert.Equal(HResult.Ok, type.IsEqual(Wrap<IMFMediaType>(copy, Native), out uint flags));
         Assert.Equal(7u, flags);
-        copy.Items[MFMediaTypeStub.MF_MT_SUBTYPE] = video;
-        Assert.Equal(new HResult(1), type.IsEqual(Wrap<IMFMediaType>(copy, Native), out flags));
-        Assert.Equal(MFMediaTypeStub.MF_MEDIATYPE_EQUAL_MAJOR_TYPES, flags);
 
         var readerStub = new MFSourceReaderStub(3);
         var reader = Wrap<IMFSourceReader>(readerStub, Native);

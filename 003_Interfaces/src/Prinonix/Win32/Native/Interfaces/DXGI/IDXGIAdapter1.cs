@@ -14,9 +14,5 @@ namespace Prinonix.Win32.Native.Interfaces.DXGI;
 [Guid("29038F61-3839-4626-91FD-086879011A05")]
 public unsafe partial interface IDXGIAdapter1 : IDXGIAdapter
 {
-    /// <summary>
-    /// The out pointer makes the callee write a struct address, not fill a managed struct, so the
-    /// caller dereferences it.
-    /// </summary>
-    void GetDesc1(out DXGI_ADAPTER_DESC1* pDesc);
+    void GetDesc1(out DXGI_ADAPTER_DESC1 pDesc);
 }

@@ -24,6 +24,7 @@ public unsafe partial interface IDXGIFactory : IDXGIObject
     /// PreserveSig returns the HRESULT rather than throwing, so callers must check it themselves.
     /// </summary>
     [PreserveSig]
+    [return: MarshalAs(UnmanagedType.Error)]
     HResult CreateSwapChain(
         nint pDevice,
         Structs.DXGI.DXGI_SWAP_CHAIN_DESC* pDesc,

@@ -5,6 +5,7 @@ namespace Prinonix.Win32.Native.Interfaces.DXGI;
 public unsafe partial interface IDXGIFactory1 : IDXGIFactory
 {
     [PreserveSig]
+    [return: MarshalAs(UnmanagedType.Error)]
     HResult EnumAdapters1(uint Adapter, out IDXGIAdapter1 ppAdapter);
 
     /// <summary>

@@ -5,14 +5,18 @@ namespace Prinonix.Win32.Native.Interfaces.DXGI;
 public partial interface IDXGIObject
 {
     [PreserveSig]
+    [return: MarshalAs(UnmanagedType.Error)]
     HResult SetPrivateData(in Guid Name, uint DataSize, nint pData);
 
     [PreserveSig]
+    [return: MarshalAs(UnmanagedType.Error)]
     HResult SetPrivateDataInterface(in Guid Name, nint pUnknown);
 
     [PreserveSig]
+    [return: MarshalAs(UnmanagedType.Error)]
     HResult GetPrivateData(in Guid Name, ref uint pDataSize, nint pData);
 
     [PreserveSig]
+    [return: MarshalAs(UnmanagedType.Error)]
     HResult GetParent(in Guid riid, out nint ppParent);
 }

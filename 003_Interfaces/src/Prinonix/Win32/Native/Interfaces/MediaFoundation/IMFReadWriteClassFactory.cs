@@ -20,5 +20,6 @@ public partial interface IMFReadWriteClassFactory
     /// <returns>If the method succeeds, it returns <see cref="HResult.Ok"/>. Otherwise, it returns an HRESULT error code.</returns>
     /// <para><see href="https://learn.microsoft.com/en-us/windows/win32/api/mfreadwrite/nf-mfreadwrite-imfreadwriteclassfactory-createinstancefromobject"/></para>
     [PreserveSig]
+    [return: MarshalAs(UnmanagedType.Error)]
     HResult CreateInstanceFromObject();
 }

@@ -20,6 +20,7 @@ public partial interface IMFSourceReader
     /// <returns>If the method succeeds, it returns <see cref="HResult.Ok"/>. Otherwise, it returns an HRESULT error code.</returns>
     /// <para><see href="https://learn.microsoft.com/en-us/windows/win32/api/mfreadwrite/nf-mfreadwrite-imfsourcereader-getstreamselection"/></para>
     [PreserveSig]
+    [return: MarshalAs(UnmanagedType.Error)]
     HResult GetStreamSelection();
 
     /// <summary>
@@ -30,6 +31,7 @@ public partial interface IMFSourceReader
     /// <returns>If the method succeeds, it returns <see cref="HResult.Ok"/>. Otherwise, it returns an HRESULT error code.</returns>
     /// <para><see href="https://learn.microsoft.com/en-us/windows/win32/api/mfreadwrite/nf-mfreadwrite-imfsourcereader-setstreamselection"/></para>
     [PreserveSig]
+    [return: MarshalAs(UnmanagedType.Error)]
     HResult SetStreamSelection(uint dwStreamIndex, [MarshalAs(UnmanagedType.Bool)] bool fSelected);
 
     /// <summary>
@@ -38,6 +40,7 @@ public partial interface IMFSourceReader
     /// <returns>If the method succeeds, it returns <see cref="HResult.Ok"/>. Otherwise, it returns an HRESULT error code.</returns>
     /// <para><see href="https://learn.microsoft.com/en-us/windows/win32/api/mfreadwrite/nf-mfreadwrite-imfsourcereader-getcurrentmediatype"/></para>
     [PreserveSig]
+    [return: MarshalAs(UnmanagedType.Error)]
     HResult GetCurrentMediaType();
 
     /// <summary>
@@ -46,6 +49,7 @@ public partial interface IMFSourceReader
     /// <returns>If the method succeeds, it returns <see cref="HResult.Ok"/>. Otherwise, it returns an HRESULT error code.</returns>
     /// <para><see href="https://learn.microsoft.com/en-us/windows/win32/api/mfreadwrite/nf-mfreadwrite-imfsourcereader-setcurrentmediatype"/></para>
     [PreserveSig]
+    [return: MarshalAs(UnmanagedType.Error)]
     HResult SetCurrentMediaType();
 
     /// <summary>
@@ -54,6 +58,7 @@ public partial interface IMFSourceReader
     /// <returns>If the method succeeds, it returns <see cref="HResult.Ok"/>. Otherwise, it returns an HRESULT error code.</returns>
     /// <para><see href="https://learn.microsoft.com/en-us/windows/win32/api/mfreadwrite/nf-mfreadwrite-imfsourcereader-setcurrentposition"/></para>
     [PreserveSig]
+    [return: MarshalAs(UnmanagedType.Error)]
     HResult SetCurrentPosition();
 
     /// <summary>
@@ -62,6 +67,7 @@ public partial interface IMFSourceReader
     /// <returns>If the method succeeds, it returns <see cref="HResult.Ok"/>. Otherwise, it returns an HRESULT error code.</returns>
     /// <para><see href="https://learn.microsoft.com/en-us/windows/win32/api/mfreadwrite/nf-mfreadwrite-imfsourcereader-flush"/></para>
     [PreserveSig]
+    [return: MarshalAs(UnmanagedType.Error)]
     HResult Flush();
 
     /// <summary>
@@ -70,6 +76,7 @@ public partial interface IMFSourceReader
     /// <returns>If the method succeeds, it returns <see cref="HResult.Ok"/>. Otherwise, it returns an HRESULT error code.</returns>
     /// <para><see href="https://learn.microsoft.com/en-us/windows/win32/api/mfreadwrite/nf-mfreadwrite-imfsourcereader-getserviceforstream"/></para>
     [PreserveSig]
+    [return: MarshalAs(UnmanagedType.Error)]
     HResult GetServiceForStream();
 
     /// <summary>
@@ -78,5 +85,6 @@ public partial interface IMFSourceReader
     /// <returns>If the method succeeds, it returns <see cref="HResult.Ok"/>. Otherwise, it returns an HRESULT error code.</returns>
     /// <para><see href="https://learn.microsoft.com/en-us/windows/win32/api/mfreadwrite/nf-mfreadwrite-imfsourcereader-getpresentationattribute"/></para>
     [PreserveSig]
+    [return: MarshalAs(UnmanagedType.Error)]
     HResult GetPresentationAttribute();
 }
