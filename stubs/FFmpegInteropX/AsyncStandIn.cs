@@ -64,7 +64,7 @@ public sealed class AsyncStandIn : WinRTObject
         (10, (nint)(delegate* unmanaged<nint, int>)&Close),
     ]);
 
-    private int ErrorCode => _work.Exception is { } e ? Marshal.GetHRForException(e.InnerException ?? e) : 0;
+    private int ErrorCode => _work.Exception is { } e ? ExceptionHelpers.GetHRForException(e.InnerException ?? e) : 0;
 
     private void Complete()
     {

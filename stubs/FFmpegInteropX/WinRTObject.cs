@@ -42,7 +42,7 @@ public abstract class WinRTObject
         }
         catch (Exception e)
         {
-            return Marshal.GetHRForException(e);
+            return ExceptionHelpers.GetHRForException(e);
         }
     }
 

@@ -1,8 +1,9 @@
 /*
  * Stand-in for Windows' COM/WinRT runtime (combase, oleaut32, kernel32's module loader), which
- * these machines lack: the functions WinRT.Runtime imports. HSTRINGs really work; the MTA and
- * context calls answer success; activation, module loading, agile references and marshalers
- * answer "not there", so WinRT.Runtime falls back to its ActivationFactory.ActivationHandler.
+ * these machines lack: the functions WinRT.Runtime imports. WinRT.Runtime 2.2 asks its
+ * ActivationFactory.ActivationHandler first, so only the HSTRING functions, which really work,
+ * and LoadLibraryExW are reached. Of the rest, the MTA and context calls answer success;
+ * activation, module loading, agile references and marshalers answer "not there".
  */
 #include <stdint.h>
 #include <stdlib.h>

@@ -38,10 +38,13 @@ public class FrameGrabberTests(TestVideo video) : IClassFixture<TestVideo>
         using VideoFrame frame = await grabber.ExtractVideoFrameAsync(TimeSpan.FromSeconds(1), true);
         var bmp = new MemoryStream();
         await frame.EncodeAsBmpAsync(bmp.AsRandomAccessStream());
-        byte[] bytes = bmp.ToArray();
-        Assert.Equal("BM"u8.ToArray(), bytes[..2]);
-        Assert.Equal(bytes.Length, BitConverter.ToInt32(bytes, 2));
-        Assert.Equal((320, 240), (BitConverter.ToInt32(bytes, 18), Math.Abs(BitConverter.ToInt32(bytes, 22))));
+        using Process ffmpeg = Process.Start(new ProcessStartInfo("ffmpeg", ["-v", "error", "-ss", "1", "-i", video.Path, "-frames:v", "1", "-c:v", "bmp", "-f", "image2pipe", "-"]) { RedirectStandardOutput = true })!;
+        var expected = new MemoryStream();
+        await ffmpeg.StandardOutput.BaseStream.CopyToAsync(expected);
+        Assert.Equal(expected.ToArray(), bmp.ToArray());
+
+        grabber.Dispose();
+        Assert.Throws<ObjectDisposedException>(() => grabber.Duration);
     }
 
     [Fact]
@@ -50,12 +53,12 @@ public class FrameGrabberTests(TestVideo video) : IClassFixture<TestVideo>
         var config = new MediaSourceConfig();
         config.Video.VideoDecoderMode = VideoDecoderMode.ForceFFmpegSoftwareDecoder;
         config.Video.MaxDecoderThreads = 3;
-        config.Video.VideoOutputAllow10bit = false;
+        config.Video.VideoOutputAllow10bit = true;
         config.Video.VideoOutputAllowBgra8 = true;
         config.Video.VideoOutputAllowNv12 = false;
 
         VideoConfigStandIn video = FFmpegInteropXStandIn.StandInOf<MediaSourceConfigStandIn>(config).Video;
-        Assert.Equal((VideoDecoderMode.ForceFFmpegSoftwareDecoder, 3u, false, true, false),
+        Assert.Equal((VideoDecoderMode.ForceFFmpegSoftwareDecoder, 3u, true, true, false),
             (video.VideoDecoderMode, video.MaxDecoderThreads, video.VideoOutputAllow10bit, video.VideoOutputAllowBgra8, video.VideoOutputAllowNv12));
     }
 

@@ -26,6 +26,7 @@ public class PlaybackTests(TestVideo video) : IClassFixture<TestVideo>
             {
                 Assert.Equal((320, 240), (source.CurrentVideoStream.PixelWidth, source.CurrentVideoStream.PixelHeight));
                 await source.OpenWithMediaPlayerAsync(player);
+                Assert.NotNull(source.PlaybackItem);
                 Assert.Equal<object>(source.PlaybackItem, player.Source);
             }
         }

@@ -10,12 +10,6 @@ namespace ABI.FFmpegInteropX
 {
     using WinRT = global::WinRT;
 
-    internal static class AbiIids
-    {
-        /// <summary>Windows.Storage.Streams.IRandomAccessStream.</summary>
-        public static readonly Guid IRandomAccessStream = new("905a0fe1-bc53-11df-8c49-001e4fc686da");
-    }
-
     public static class IFFmpegMediaSourceStaticsMethods
     {
         public static Guid IID { get; } = new("ea576329-f078-5e72-9477-4ab1f81757ed");
@@ -28,7 +22,7 @@ namespace ABI.FFmpegInteropX
             IntPtr __retval = default;
             try
             {
-                __stream = WinRT.MarshalInterface<global::Windows.Storage.Streams.IRandomAccessStream>.CreateMarshaler2(stream, AbiIids.IRandomAccessStream);
+                __stream = WinRT.MarshalInterface<global::Windows.Storage.Streams.IRandomAccessStream>.CreateMarshaler2(stream, global::ABI.Windows.Storage.Streams.IRandomAccessStreamMethods.IID);
                 __config = global::ABI.FFmpegInteropX.MediaSourceConfig.CreateMarshaler2(config);
                 WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<IntPtr, IntPtr, IntPtr, ulong, IntPtr*, int>**)ThisPtr)[6](ThisPtr, WinRT.MarshalInspectable<object>.GetAbi(__stream), WinRT.MarshalInspectable<object>.GetAbi(__config), windowId, &__retval));
                 GC.KeepAlive(_obj);
@@ -269,7 +263,7 @@ namespace ABI.FFmpegInteropX
             IntPtr __retval = default;
             try
             {
-                __stream = WinRT.MarshalInterface<global::Windows.Storage.Streams.IRandomAccessStream>.CreateMarshaler2(stream, AbiIids.IRandomAccessStream);
+                __stream = WinRT.MarshalInterface<global::Windows.Storage.Streams.IRandomAccessStream>.CreateMarshaler2(stream, global::ABI.Windows.Storage.Streams.IRandomAccessStreamMethods.IID);
                 WinRT.ExceptionHelpers.ThrowExceptionForHR((*(delegate* unmanaged[Stdcall]<IntPtr, IntPtr, IntPtr*, int>**)ThisPtr)[11](ThisPtr, WinRT.MarshalInspectable<object>.GetAbi(__stream), &__retval));
                 GC.KeepAlive(_obj);
                 return WinRT.MarshalInterface<global::Windows.Foundation.IAsyncAction>.FromAbi(__retval);
