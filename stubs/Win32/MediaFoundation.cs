@@ -147,9 +147,11 @@ public partial class MFSourceReaderStub(int streamCount) : IMFSourceReader
     }
 
     public HResult GetStreamSelection() => throw new NotImplementedException();
+    public HResult GetNativeMediaType() => throw new NotImplementedException();
     public HResult GetCurrentMediaType() => throw new NotImplementedException();
     public HResult SetCurrentMediaType() => throw new NotImplementedException();
     public HResult SetCurrentPosition() => throw new NotImplementedException();
+    public HResult ReadSample() => throw new NotImplementedException();
     public HResult Flush() => throw new NotImplementedException();
     public HResult GetServiceForStream() => throw new NotImplementedException();
     public HResult GetPresentationAttribute() => throw new NotImplementedException();

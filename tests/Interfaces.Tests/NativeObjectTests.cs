@@ -27,6 +27,26 @@ public unsafe class NativeObjectTests
         }
     }
 
+    [UnmanagedCallersOnly] private static int QueryInterface(nint self, Guid* riid, nint* ppv) { *ppv = self; return 0; }
+    [UnmanagedCallersOnly] private static uint AddRefOrRelease(nint self) => 1;
+    [UnmanagedCallersOnly] private static int Answer(nint self) => 0;
+    [UnmanagedCallersOnly] private static int Refuse(nint self) => unchecked((int)0x80004005);
+
+    /// <summary>
+    /// A native object whose table of 13 slots, IUnknown's included, answers S_OK at <paramref name="slot"/> and E_FAIL
+    /// elsewhere; the object itself is the word after the table.
+    /// </summary>
+    private static T NativeAnsweringAt<T>(int slot)
+    {
+        nint* table = (nint*)NativeMemory.Alloc(14, (nuint)sizeof(nint));
+        table[0] = (nint)(delegate* unmanaged<nint, Guid*, nint*, int>)&QueryInterface;
+        table[1] = table[2] = (nint)(delegate* unmanaged<nint, uint>)&AddRefOrRelease;
+        for (int i = 3; i < 13; i++) table[i] = (nint)(delegate* unmanaged<nint, int>)&Refuse;
+        table[slot] = (nint)(delegate* unmanaged<nint, int>)&Answer;
+        table[13] = (nint)table;
+        return (T)Native.GetOrCreateObjectForComInstance((nint)(table + 13), CreateObjectFlags.UniqueInstance);
+    }
+
     [Fact]
     public void CallerDrivesDeviceAndAdapter()
     {
@@ -95,6 +115,9 @@ public unsafe class NativeObjectTests
         Assert.Equal(HResult.Ok, reader.SetStreamSelection(MFSourceReaderStub.MF_SOURCE_READER_ALL_STREAMS, true));
         Assert.Equal(HResult.Ok, reader.SetStreamSelection(1, false));
         Assert.Equal([true, false, true], readerStub.Selected);
+        Assert.Equal(HResult.Ok, NativeAnsweringAt<IMFSourceReader>(6).GetCurrentMediaType());
+        Assert.Equal(HResult.Ok, NativeAnsweringAt<IMFSourceReader>(10).Flush());
+        Assert.Equal(HResult.Ok, NativeAnsweringAt<IMFReadWriteClassFactory>(4).CreateInstanceFromObject());
     }
 
     [Fact]

@@ -15,6 +15,15 @@ namespace Prinonix.Win32.Native.Interfaces.MediaFoundation;
 public partial interface IMFReadWriteClassFactory
 {
     /// <summary>
+    /// Creates the source reader or sink writer from a URL.
+    /// </summary>
+    /// <returns>If the method succeeds, it returns <see cref="HResult.Ok"/>. Otherwise, it returns an HRESULT error code.</returns>
+    /// <para><see href="https://learn.microsoft.com/en-us/windows/win32/api/mfreadwrite/nf-mfreadwrite-imfreadwriteclassfactory-createinstancefromurl"/></para>
+    [PreserveSig]
+    [return: MarshalAs(UnmanagedType.Error)]
+    HResult CreateInstanceFromURL();
+
+    /// <summary>
     /// Creates the source reader from a byte stream.
     /// </summary>
     /// <returns>If the method succeeds, it returns <see cref="HResult.Ok"/>. Otherwise, it returns an HRESULT error code.</returns>

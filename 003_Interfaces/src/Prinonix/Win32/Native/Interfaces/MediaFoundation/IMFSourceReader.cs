@@ -35,6 +35,15 @@ public partial interface IMFSourceReader
     HResult SetStreamSelection(uint dwStreamIndex, [MarshalAs(UnmanagedType.Bool)] bool fSelected);
 
     /// <summary>
+    /// Gets a format that the media source supports natively.
+    /// </summary>
+    /// <returns>If the method succeeds, it returns <see cref="HResult.Ok"/>. Otherwise, it returns an HRESULT error code.</returns>
+    /// <para><see href="https://learn.microsoft.com/en-us/windows/win32/api/mfreadwrite/nf-mfreadwrite-imfsourcereader-getnativemediatype"/></para>
+    [PreserveSig]
+    [return: MarshalAs(UnmanagedType.Error)]
+    HResult GetNativeMediaType();
+
+    /// <summary>
     /// Gets the current media type for a stream.
     /// </summary>
     /// <returns>If the method succeeds, it returns <see cref="HResult.Ok"/>. Otherwise, it returns an HRESULT error code.</returns>
@@ -60,6 +69,15 @@ public partial interface IMFSourceReader
     [PreserveSig]
     [return: MarshalAs(UnmanagedType.Error)]
     HResult SetCurrentPosition();
+
+    /// <summary>
+    /// Reads the next sample from the media source.
+    /// </summary>
+    /// <returns>If the method succeeds, it returns <see cref="HResult.Ok"/>. Otherwise, it returns an HRESULT error code.</returns>
+    /// <para><see href="https://learn.microsoft.com/en-us/windows/win32/api/mfreadwrite/nf-mfreadwrite-imfsourcereader-readsample"/></para>
+    [PreserveSig]
+    [return: MarshalAs(UnmanagedType.Error)]
+    HResult ReadSample();
 
     /// <summary>
     /// Resets the position of all streams to zero.
