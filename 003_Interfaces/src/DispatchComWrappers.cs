@@ -30,8 +30,8 @@ public sealed unsafe class DispatchComWrappers : ComWrappers
             }
             if (type.IsAssignableTo(typeof(IDXGIFactory4))) list.Add(Entry<Factory4InterfaceType>());
             if (type.IsAssignableTo(typeof(IDXGIFactory5))) list.Add(Entry<LatestFactoryInterfaceType>());
-            if (type.IsAssignableTo(typeof(IMFActivate))) list.Add(Entry<MFActivateComMarshaller>());
-            if (type.IsAssignableTo(typeof(IMFAttributes))) list.Add(Entry<MFAttributesComMarshaller>());
+            if (type.IsAssignableTo(typeof(IMFActivate))) list.Add(Entry<MFActivateInterfaceType>());
+            if (type.IsAssignableTo(typeof(IMFAttributes))) list.Add(Entry<MFAttributesInterfaceType>());
             if (type.IsAssignableTo(typeof(IShellLinkW)))
                 list.Add(new() { IID = typeof(IShellLinkW).GUID, Vtable = (nint)Unsafe.AsPointer(ref Unsafe.AsRef(in IShellLinkWDispatch.Vtable)) });
             var entries = (ComInterfaceEntry*)RuntimeHelpers.AllocateTypeAssociatedMemory(type, sizeof(ComInterfaceEntry) * list.Count);

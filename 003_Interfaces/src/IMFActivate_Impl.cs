@@ -104,7 +104,7 @@ internal interface IMFActivateDispatch : IMFActivate, IMFAttributes
 
 }
 
-internal unsafe class MFAttributesComMarshaller : IIUnknownInterfaceType
+internal unsafe class MFAttributesInterfaceType : IIUnknownInterfaceType
 {
     /// <summary>
     /// Vtable pointer for the attributes interface, taken from a field of the same fixed-address

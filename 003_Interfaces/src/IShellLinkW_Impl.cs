@@ -23,7 +23,7 @@ internal interface IShellLinkWDispatch : Prinonix.Win32.Native.Interfaces.IShell
     /// a movable static would leave those pointers dangling.
     /// </summary>
     [FixedAddressValueType]
-    public static readonly OpaqueVtableStruct Vtable = new OpaqueVtableStruct();
+    public static readonly ShellLinkWVtable Vtable = new ShellLinkWVtable();
 
     /// <summary>
     /// Native callers pass the interface pointer as the first argument under the member-function
@@ -73,14 +73,14 @@ internal interface IShellLinkWDispatch : Prinonix.Win32.Native.Interfaces.IShell
     }
 
     [UnmanagedCallersOnly(CallConvs = [typeof(CallConvMemberFunction)])]
-    internal unsafe static int ABI_GetDescription(ComInterfaceDispatch* __this_native, char* pszFile, int cchMaxName)
+    internal unsafe static int ABI_GetDescription(ComInterfaceDispatch* __this_native, char* pszName, int cchMaxName)
     {
         IShellLinkW? instance = null;
         int _result;
         try
         {
             instance = ComInterfaceDispatch.GetInstance<IShellLinkW>(__this_native);
-            instance.GetDescription(pszFile, cchMaxName);
+            instance.GetDescription(pszName, cchMaxName);
             _result = 0;
         }
         catch (Exception _exception)
@@ -192,14 +192,14 @@ internal interface IShellLinkWDispatch : Prinonix.Win32.Native.Interfaces.IShell
     /// The hotkey comes in as a 16-bit value and is forwarded unchanged.
     /// </summary>
     [UnmanagedCallersOnly(CallConvs = [typeof(CallConvMemberFunction)])]
-    internal unsafe static int ABI_SetHotkey(ComInterfaceDispatch* __this_native, short pwHotkey)
+    internal unsafe static int ABI_SetHotkey(ComInterfaceDispatch* __this_native, short wHotkey)
     {
         IShellLinkW? instance = null;
         int _result;
         try
         {
             instance = ComInterfaceDispatch.GetInstance<IShellLinkW>(__this_native);
-            instance.SetHotkey(pwHotkey);
+            instance.SetHotkey(wHotkey);
             _result = 0;
         }
         catch (Exception _exception)
@@ -210,14 +210,14 @@ internal interface IShellLinkWDispatch : Prinonix.Win32.Native.Interfaces.IShell
     }
 
     [UnmanagedCallersOnly(CallConvs = [typeof(CallConvMemberFunction)])]
-    internal unsafe static int ABI_SetShowCmd(ComInterfaceDispatch* __this_native, uint piShowCmd)
+    internal unsafe static int ABI_SetShowCmd(ComInterfaceDispatch* __this_native, uint iShowCmd)
     {
         IShellLinkW? instance = null;
         int _result;
         try
         {
             instance = ComInterfaceDispatch.GetInstance<IShellLinkW>(__this_native);
-            instance.SetShowCmd(piShowCmd);
+            instance.SetShowCmd(iShowCmd);
             _result = 0;
         }
         catch (Exception _exception)
@@ -310,7 +310,7 @@ internal interface IShellLinkWDispatch : Prinonix.Win32.Native.Interfaces.IShell
 
 }
 
-internal unsafe class MFActivateComMarshaller : IIUnknownInterfaceType
+internal unsafe class MFActivateInterfaceType : IIUnknownInterfaceType
 {
     /// <summary>
     /// Gives ComWrappers the address of the fixed IMFActivate vtable; this is only valid because

@@ -100,11 +100,11 @@ internal interface IAttributesDispatch : IMFAttributes
 /// placeholders (GetIDList, GetHotkey, GetShowCmd, GetIconLocation) to the generator's.
 /// </summary>
 [InlineArray(21)]
-internal unsafe struct OpaqueVtableStruct
+internal unsafe struct ShellLinkWVtable
 {
     private nint _slot;
 
-    public OpaqueVtableStruct()
+    public ShellLinkWVtable()
     {
         GeneratedVtable.CopyTo<IShellLinkW>(this);
         this[3] = (nint)(delegate* unmanaged[MemberFunction]<ComInterfaceDispatch*, char*, int, nint, EShellLinkGP, int>)&IShellLinkWDispatch.ABI_GetPath;
