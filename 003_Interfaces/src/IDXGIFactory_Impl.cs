@@ -80,7 +80,7 @@ unsafe class Factory3InterfaceType : IIUnknownInterfaceType
     /// Iid is the identifier native callers pass to QueryInterface; it must match the interface the
     /// Vtable implements, or casts will resolve to the wrong slot layout.
     /// </summary>
-    public static Guid Iid { get; } = new(new ReadOnlySpan<byte>(new byte[]{ 35, 56, 72, 37, 70, 205, 125, 76, 134, 202, 71, 170, 149, 184, 55, 189 }));
+    public static Guid Iid { get; } = typeof(IDXGIFactory3).GUID;
 }
 /// <summary>
 /// Inherits all version 3 members, each of which throws because dispatch goes through the native
@@ -123,11 +123,10 @@ unsafe class Factory4InterfaceType : IIUnknownInterfaceType
 {
     public static void** ManagedVirtualMethodTable => (void**)Unsafe.AsPointer(ref Unsafe.AsRef(in IDXGIFactory4Castable.Vtable));
     /// <summary>
-    /// Changing any byte breaks the cast for native callers asking for this interface; the table
-    /// pointed to by ManagedVirtualMethodTable must stay in the same slot order as this
+    /// The table pointed to by ManagedVirtualMethodTable must stay in the same slot order as this
     /// identifier's interface.
     /// </summary>
-    public static Guid Iid { get; } = new(new ReadOnlySpan<byte>(new byte[]{ 2, 234, 198, 27, 54, 239, 79, 70, 191, 12, 33, 202, 57, 229, 22, 138 }));
+    public static Guid Iid { get; } = typeof(IDXGIFactory4).GUID;
 }
 /// <summary>
 /// Only CheckFeatureSupport has a native entry point here; the inherited members throw as in the
@@ -202,10 +201,5 @@ unsafe class LatestFactoryInterfaceType : IIUnknownInterfaceType
     /// this pointer and the Iid below together.
     /// </summary>
     public static void** ManagedVirtualMethodTable => (void**)Unsafe.AsPointer(ref Unsafe.AsRef(in IDXGIFactory5Castable.Vtable));
-    /// <summary>
-    /// The 16 bytes are laid out in Guid byte order, so the first three fields are little-endian;
-    /// copying them from a hyphenated string form needs the first three groups reversed, or the
-    /// query will not match.
-    /// </summary>
-    public static Guid Iid { get; } = new(new ReadOnlySpan<byte>(new byte[]{ 245, 225, 50, 118, 101, 238, 202, 77, 135, 253, 132, 205, 117, 248, 131, 141 }));
+    public static Guid Iid { get; } = typeof(IDXGIFactory5).GUID;
 }

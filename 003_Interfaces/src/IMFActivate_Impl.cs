@@ -111,8 +111,5 @@ internal unsafe class MFAttributesInterfaceType : IIUnknownInterfaceType
     /// kind.
     /// </summary>
     public static void** ManagedVirtualMethodTable => (void**)Unsafe.AsPointer(ref Unsafe.AsRef(in IAttributesDispatch.Vtable));
-    /// <summary>
-    /// GUID bytes in memory order; they must match the native interface identifier exactly.
-    /// </summary>
-    public static Guid Iid { get; } = new Guid(new byte[] { 0x21, 0xd9, 0xd2, 0x2c, 0x47, 0xc4, 0xa7, 0x44, 0xa1, 0x3c, 0x4a, 0xda, 0xbf, 0xc2, 0x47, 0xe3 });
+    public static Guid Iid { get; } = typeof(IMFAttributes).GUID;
 }

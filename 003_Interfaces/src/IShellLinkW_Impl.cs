@@ -3,6 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.Marshalling;
 using Prinonix.Win32.Native.Interfaces;
+using Prinonix.Win32.Native.Interfaces.MediaFoundation;
 using HRESULT = Prinonix.Win32.Native.Structs.HResult;
 using Prinonix.Win32.ShellLinkCOM;
 using static System.Runtime.InteropServices.ComWrappers;
@@ -317,11 +318,7 @@ internal unsafe class MFActivateInterfaceType : IIUnknownInterfaceType
     /// that field has FixedAddressValueType.
     /// </summary>
     public static void** ManagedVirtualMethodTable => (void**)Unsafe.AsPointer(ref Unsafe.AsRef(in IMFActivateDispatch.Vtable));
-    /// <summary>
-    /// Interface identifier as the sixteen bytes of the GUID in its in-memory order; changing any
-    /// byte makes native QueryInterface calls for this interface fail to match.
-    /// </summary>
-    public static Guid Iid { get; } = new Guid(new byte[] { 0x9a, 0x9e, 0xee, 0x7f, 0x89, 0x4a, 0xa6, 0x47, 0x89, 0x9c, 0xb6, 0xa5, 0x3a, 0x70, 0xfb, 0x67 });
+    public static Guid Iid { get; } = typeof(IMFActivate).GUID;
 }
 
 #pragma warning restore CS0612
