@@ -21,7 +21,7 @@ unsafe interface IDXGIFactory3Castable : IDXGIFactory3
     /// ManagedVirtualMethodTable never moves under the garbage collector.
     /// </summary>
     [FixedAddressValueType]
-    new static readonly Factory3Vtable Vtable = new Factory3Vtable();
+    static readonly Factory3Vtable Vtable = new Factory3Vtable();
     HResult IDXGIObject.SetPrivateData(in Guid Name, uint DataSize, nint pData) => throw new UnreachableException();
     HResult IDXGIObject.SetPrivateDataInterface(in Guid Name, nint pUnknown) => throw new UnreachableException();
     HResult IDXGIObject.GetPrivateData(in Guid Name, ref uint pDataSize, nint pData) => throw new UnreachableException();
@@ -94,7 +94,7 @@ unsafe interface IDXGIFactory4Castable : IDXGIFactory4
     /// address.
     /// </summary>
     [FixedAddressValueType]
-    new static readonly Factory4Vtable Vtable = new Factory4Vtable();
+    static readonly Factory4Vtable Vtable = new Factory4Vtable();
     HResult IDXGIObject.SetPrivateData(in Guid Name, uint DataSize, nint pData) => throw new UnreachableException();
     HResult IDXGIObject.SetPrivateDataInterface(in Guid Name, nint pUnknown) => throw new UnreachableException();
     HResult IDXGIObject.GetPrivateData(in Guid Name, ref uint pDataSize, nint pData) => throw new UnreachableException();
@@ -139,7 +139,7 @@ unsafe interface IDXGIFactory5Castable : IDXGIFactory5
     /// Pinned so LatestFactoryInterfaceType can give native code a stable pointer to it.
     /// </summary>
     [FixedAddressValueType]
-    new static readonly Factory5Vtable Vtable = new Factory5Vtable();
+    static readonly Factory5Vtable Vtable = new Factory5Vtable();
     HResult IDXGIObject.SetPrivateData(in Guid Name, uint DataSize, nint pData) => throw new UnreachableException();
     HResult IDXGIObject.SetPrivateDataInterface(in Guid Name, nint pUnknown) => throw new UnreachableException();
     HResult IDXGIObject.GetPrivateData(in Guid Name, ref uint pDataSize, nint pData) => throw new UnreachableException();

@@ -4,8 +4,6 @@ using System.Runtime.InteropServices;
 
 using System.Runtime.CompilerServices;
 
-using System.Runtime.InteropServices.Marshalling;
-
 using Prinonix.Win32.Native.Structs.DXGI;
 
 namespace Prinonix.Win32.Native.Interfaces.DXGI;
