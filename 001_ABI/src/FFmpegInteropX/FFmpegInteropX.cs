@@ -78,7 +78,7 @@ namespace FFmpegInteropX
         /// A zero pointer gives null, so a native null maps to a managed null with no wrapper
         /// allocated.
         /// </summary>
-        public static FFmpegMediaSource FromAbi(nint thisPtr) => thisPtr == (nint)0 ? null : global::WinRT.MarshalInspectable<global::FFmpegInteropX.FFmpegMediaSource>.FromAbi(thisPtr);
+        public static FFmpegMediaSource FromAbi(nint thisPtr) => thisPtr == IntPtr.Zero ? null : global::WinRT.MarshalInspectable<global::FFmpegInteropX.FFmpegMediaSource>.FromAbi(thisPtr);
         /// <summary>
         /// Queries the given reference for IFFmpegMediaSource. An object that does not support that
         /// interface fails here, not later on the first call.
@@ -89,7 +89,7 @@ namespace FFmpegInteropX
         /// pointer zero, so two nulls are equal. A wrapper whose pointer is zero would also equal
         /// null.
         /// </summary>
-        public static bool operator ==(FFmpegMediaSource x, FFmpegMediaSource y) => (x?.ThisPtr ?? (nint)0) == (y?.ThisPtr ?? (nint)0);
+        public static bool operator ==(FFmpegMediaSource x, FFmpegMediaSource y) => (x?.ThisPtr ?? IntPtr.Zero) == (y?.ThisPtr ?? IntPtr.Zero);
         public static bool operator !=(FFmpegMediaSource x, FFmpegMediaSource y) => !(x == y);
         public bool Equals(FFmpegMediaSource other) => this == other;
         public override bool Equals(object obj) => obj is FFmpegMediaSource other && this == other;
@@ -210,13 +210,13 @@ namespace FFmpegInteropX
         /// <summary>
         /// Returns null for a zero pointer instead of wrapping it.
         /// </summary>
-        public static FrameGrabber FromAbi(nint thisPtr) => thisPtr == (nint)0 ? null : global::WinRT.MarshalInspectable<global::FFmpegInteropX.FrameGrabber>.FromAbi(thisPtr);
+        public static FrameGrabber FromAbi(nint thisPtr) => thisPtr == IntPtr.Zero ? null : global::WinRT.MarshalInspectable<global::FFmpegInteropX.FrameGrabber>.FromAbi(thisPtr);
         internal FrameGrabber(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.FFmpegInteropX.IFrameGrabberMethods.IID);
         /// <summary>
         /// Equality compares native pointers, so separate wrappers around one native object count
         /// as equal.
         /// </summary>
-        public static bool operator ==(FrameGrabber x, FrameGrabber y) => (x?.ThisPtr ?? (nint)0) == (y?.ThisPtr ?? (nint)0);
+        public static bool operator ==(FrameGrabber x, FrameGrabber y) => (x?.ThisPtr ?? IntPtr.Zero) == (y?.ThisPtr ?? IntPtr.Zero);
         public static bool operator !=(FrameGrabber x, FrameGrabber y) => !(x == y);
         public bool Equals(FrameGrabber other) => this == other;
         public override bool Equals(object obj) => obj is FrameGrabber other && this == other;
@@ -317,9 +317,9 @@ namespace FFmpegInteropX
             WinRT.ComWrappersHelper.Init(_inner, false);
         }
 
-        public static MediaSourceConfig FromAbi(nint thisPtr) => thisPtr == (nint)0 ? null : global::WinRT.MarshalInspectable<global::FFmpegInteropX.MediaSourceConfig>.FromAbi(thisPtr);
+        public static MediaSourceConfig FromAbi(nint thisPtr) => thisPtr == IntPtr.Zero ? null : global::WinRT.MarshalInspectable<global::FFmpegInteropX.MediaSourceConfig>.FromAbi(thisPtr);
         internal MediaSourceConfig(global::WinRT.IObjectReference objRef) => _inner = objRef.As(global::ABI.FFmpegInteropX.IMediaSourceConfigMethods.IID);
-        public static bool operator ==(MediaSourceConfig x, MediaSourceConfig y) => (x?.ThisPtr ?? (nint)0) == (y?.ThisPtr ?? (nint)0);
+        public static bool operator ==(MediaSourceConfig x, MediaSourceConfig y) => (x?.ThisPtr ?? IntPtr.Zero) == (y?.ThisPtr ?? IntPtr.Zero);
         public static bool operator !=(MediaSourceConfig x, MediaSourceConfig y) => !(x == y);
         public bool Equals(MediaSourceConfig other) => this == other;
         public override bool Equals(object obj) => obj is MediaSourceConfig other && this == other;
